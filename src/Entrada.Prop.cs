@@ -1,5 +1,5 @@
 using System;
-using Funciones = Entorno.Funciones;
+using Funciones = Controles.Funciones;
 using System.Drawing.Design;
 using System.ComponentModel.Design;
 using System.ComponentModel;

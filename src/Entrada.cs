@@ -4,9 +4,8 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Windows.Forms.Design;
 using System.Windows.Forms;
-using Funciones = Entorno.Funciones;
+using Funciones = Controles.Funciones;
 using System.Drawing;
-using Entorno;
 
 
 

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Windows.Forms.Design;
 
 // Funciones
-using Funciones;
+using static Controles.Funciones;
 namespace Controles
 {
     [Designer(typeof(EntradaArchivo.ControlDesigner))]

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Controles;
-using Controles.Funciones;
 
 namespace Controles.Pantallas
 {

@@ -1,4 +1,3 @@
-using Controles.Funciones;
 namespace Controles.Usuarios
 {
     partial class frmGestionUsuario

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data.SQLite;
 
-using Controles.Funciones;
+using static Controles.Funciones;
 
 namespace Controles.Usuarios
 {

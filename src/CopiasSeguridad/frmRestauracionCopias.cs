@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace Controles.CopiasSeguridad
+{
+    public partial class frmRestauracionCopias : Form
+    {
+
+        public frmRestauracionCopias()
+        {
+        }
+    }
+}

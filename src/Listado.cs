@@ -1,0 +1,6 @@
+namespace Controles
+{
+    public class Listado
+    {
+    }
+}

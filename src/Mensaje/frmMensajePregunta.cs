@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace Controles.Mensaje
+{
+    public partial class frmMensajePregunta : Form
+    {
+        public string mensaje;
+        public string respuesta;
+        public frmMensajePregunta()
+        {
+        }
+    }
+}

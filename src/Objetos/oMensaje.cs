@@ -1,0 +1,7 @@
+namespace Controles.Objetos
+{
+    [System.Serializable]
+    public class oMensaje
+    {
+    }
+}

@@ -1,0 +1,96 @@
+using System;
+using System.ComponentModel;
+using System.Web.Services;
+using System.Web.Services.Protocols;
+
+namespace Controles.ServicioWeb
+{
+    /// <summary>
+    /// Proxy SOAP 1.1 del servicio web (referencia web). La dirección sale del ajuste
+    /// Controles_ServicioWeb_ServicioWebFenveVan.
+    /// </summary>
+    [WebServiceBinding(Name = "ServicioWebFenveVanSoap", Namespace = ServicioWebFenveVan.EspacioNombres)]
+    public class ServicioWebFenveVan : SoapHttpClientProtocol
+    {
+        public const string EspacioNombres = "http://tempuri.org/";
+
+        public ServicioWebFenveVan()
+        {
+            this.Url = Properties.Settings.Default.Controles_ServicioWeb_ServicioWebFenveVan;
+        }
+
+        [SoapDocumentMethod(EspacioNombres + "InsertaOpinion", RequestNamespace = EspacioNombres, ResponseNamespace = EspacioNombres)]
+        public void InsertaOpinion(int codigoPrograma, int nota, string observaciones, string mail, string version, string sistemaOperativo)
+        {
+            this.Invoke("InsertaOpinion", new object[] { codigoPrograma, nota, observaciones, mail, version, sistemaOperativo });
+        }
+
+        [SoapDocumentMethod(EspacioNombres + "DevuelveVersionAplicacion", RequestNamespace = EspacioNombres, ResponseNamespace = EspacioNombres)]
+        public string DevuelveVersionAplicacion(int aplicacion)
+        {
+            return (string)this.Invoke("DevuelveVersionAplicacion", new object[] { aplicacion })[0];
+        }
+
+        [SoapDocumentMethod(EspacioNombres + "DevuelvePrecioAplicacion", RequestNamespace = EspacioNombres, ResponseNamespace = EspacioNombres)]
+        public double DevuelvePrecioAplicacion(int codigoAplicacion)
+        {
+            return (double)this.Invoke("DevuelvePrecioAplicacion", new object[] { codigoAplicacion })[0];
+        }
+
+        [SoapDocumentMethod(EspacioNombres + "GuardaEnWeb", RequestNamespace = EspacioNombres, ResponseNamespace = EspacioNombres)]
+        public void GuardaEnWeb(string nombreUsuario, string mailUsuario, string texto, int apli, string tipo, bool publicidad, string version, string portal, string sistemaOperativo)
+        {
+            this.Invoke("GuardaEnWeb", new object[] { nombreUsuario, mailUsuario, texto, apli, tipo, publicidad, version, portal, sistemaOperativo });
+        }
+
+        [SoapDocumentMethod(EspacioNombres + "InsertaUsos", RequestNamespace = EspacioNombres, ResponseNamespace = EspacioNombres)]
+        public void InsertaUsos(string mail, int usos, string version, int aplicacion, int numeroRegistros, string sistemaOperativo)
+        {
+            this.Invoke("InsertaUsos", new object[] { mail, usos, version, aplicacion, numeroRegistros, sistemaOperativo });
+        }
+
+        public event AsyncCompletedEventHandler InsertaUsosCompleted;
+
+        public void InsertaUsosAsync(string mail, int usos, string version, int aplicacion, int numeroRegistros, string sistemaOperativo)
+        {
+            this.InvokeAsync("InsertaUsos", new object[] { mail, usos, version, aplicacion, numeroRegistros, sistemaOperativo }, Completado(() => InsertaUsosCompleted), null);
+        }
+
+        [SoapDocumentMethod(EspacioNombres + "InsertaReceta", RequestNamespace = EspacioNombres, ResponseNamespace = EspacioNombres)]
+        public void InsertaReceta(string descripcion, string autor, int codigoInterno, byte[] imagen)
+        {
+            this.Invoke("InsertaReceta", new object[] { descripcion, autor, codigoInterno, imagen });
+        }
+
+        public event AsyncCompletedEventHandler InsertaRecetaCompleted;
+
+        public void InsertaRecetaAsync(string descripcion, string autor, int codigoInterno, byte[] imagen)
+        {
+            this.InvokeAsync("InsertaReceta", new object[] { descripcion, autor, codigoInterno, imagen }, Completado(() => InsertaRecetaCompleted), null);
+        }
+
+        [SoapDocumentMethod(EspacioNombres + "EnviarCorreo", RequestNamespace = EspacioNombres, ResponseNamespace = EspacioNombres)]
+        public void EnviarCorreo(string para, string asunto, string cuerpo)
+        {
+            this.Invoke("EnviarCorreo", new object[] { para, asunto, cuerpo });
+        }
+
+        public event AsyncCompletedEventHandler EnviarCorreoCompleted;
+
+        public void EnviarCorreoAsync(string para, string asunto, string cuerpo)
+        {
+            this.InvokeAsync("EnviarCorreo", new object[] { para, asunto, cuerpo }, Completado(() => EnviarCorreoCompleted), null);
+        }
+
+        private System.Threading.SendOrPostCallback Completado(Func<AsyncCompletedEventHandler> evento)
+        {
+            return delegate (object arg)
+            {
+                InvokeCompletedEventArgs e = (InvokeCompletedEventArgs)arg;
+                AsyncCompletedEventHandler manejador = evento();
+                if (manejador != null)
+                    manejador(this, new AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+            };
+        }
+    }
+}
