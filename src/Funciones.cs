@@ -961,7 +961,7 @@ namespace Controles
             {
                 try 
                 {
-                    System.IO.Directory.CreateDirectory(Funciones.AMayusculas(Directorio));
+                    System.IO.Directory.CreateDirectory(Directorio);
                 }
                 catch (Exception e) 
                 {
@@ -1659,7 +1659,7 @@ namespace Controles
             {
                 try 
                 {
-                    SQLiteConnection.CreateFile(Funciones.AMayusculas(Directorio));
+                    SQLiteConnection.CreateFile(Directorio);
                     return true;
                 }
                 catch (Exception e) 
@@ -1684,7 +1684,7 @@ namespace Controles
                 {
                     cadena = CadenaVacia();
                     string cadenalocal;
-                    cadenalocal = Concatenar("Data Source=", archivo, ";Version=3;New=False;Compress=True;");
+                    cadenalocal = Concatenar("Data Source=", archivo.Replace('\\', System.IO.Path.DirectorySeparatorChar), ";Version=3;New=False;Compress=True;Pooling=True;");
                     cadena = cadenalocal;
                     return cadena;
                 }
@@ -3406,7 +3406,8 @@ namespace Controles
 
                     VariablesGlobales.DatosAplicacion();
                     Final = rutaarchivos;
-                    Funciones.Datos.DevuelveCadenaConexionDinamica(true, archivodatos, Funciones.CadenaVacia());
+                    VariablesGlobales.CadenaConexion = Funciones.Datos.DevuelveCadenaConexionDinamica(true, archivodatos, Funciones.CadenaVacia());
+                    VariablesGlobales.ArchivoBaseDatos = archivodatos;
 
 
                     Controles.Splash.frmSplash splash = new Controles.Splash.frmSplash();
