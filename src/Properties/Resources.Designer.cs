@@ -103,5 +103,11 @@ namespace Controles.Properties {
                 return ((System.Drawing.Bitmap)(ResourceManager.GetObject("ultimo", resourceCulture)));
             }
         }
+
+        internal static System.Drawing.Bitmap blanco32 {
+            get {
+                return ((System.Drawing.Bitmap)(ResourceManager.GetObject("blanco32", resourceCulture)));
+            }
+        }
     }
 }
