@@ -3735,7 +3735,7 @@ namespace Controles
                         if (Archivos.ExisteArchivo(Reporte)) 
                         {
                             mostrado = true;
-                            frx.Carga(lista, VariablesGlobales.AbreviaturaAplicacion + "_Objetos_oGenerico", Reporte, Titulo, new Dictionary<string, string>());
+                            frx.Carga(lista, "Controles_Objetos_oGenerico", Reporte, Titulo, new Dictionary<string, string>());
                             frx.ShowDialog();
                         }
                         if (!mostrado) 
