@@ -8,7 +8,7 @@ namespace Microsoft.Reporting.WinForms
     public class ReportViewer : UserControl
     {
         private LocalReport localReport = new LocalReport();
-        private readonly TextBox pagina = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Dock = DockStyle.Fill, BackColor = Color.White, Font = new Font(FontFamily.GenericMonospace, 10f) };
+        private readonly TextBox pagina = new TextBox { Multiline = true, ReadOnly = true, TabStop = false, ScrollBars = ScrollBars.Both, WordWrap = false, Dock = DockStyle.Fill, BackColor = Color.White, Font = new Font(FontFamily.GenericMonospace, 10f) };
 
         public ReportViewer() { Controls.Add(pagina); }
 

@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.Linq;
+using System.Windows.Forms;
+using Controles.ComprarAhora;
+using Controles.Mensaje;
+using Controles.Objetos;
+using Microsoft.Reporting.WinForms;
+using Xunit;
+
+namespace Controles.Tests
+{
+    public class InformesTests
+    {
+        private static readonly List<oGenerico> Provincias = new List<oGenerico>
+        {
+            new oGenerico { Id = 1, Nombre = "ALAVA" },
+            new oGenerico { Id = 2, Nombre = "ALBACETE" }
+        };
+
+        /// <summary>
+        /// Base de datos nueva y los listados del programa: el 1 con el listado genérico de la librería, el 2 sin su .rdlc
+        /// </summary>
+        private static void Preparar(params Tabla[] tablasHost)
+        {
+            Prueba.BaseDatosNueva(tablasHost);
+            VariablesGlobales.Listados = new List<oListado>
+            {
+                new oListado(1, "LISTADO DE PROVINCIAS", "Controles_Objetos_oGenerico", "rptListadoGenerico"),
+                new oListado(2, "LISTADO SIN ARCHIVO", "Controles_Objetos_oGenerico", "rptNoExiste")
+            };
+        }
+
+        /// <summary>
+        /// Abre el visor con la acción dada y devuelve lo que muestra (título de la ventana y página)
+        /// </summary>
+        private static string[] Visor(Action abrir)
+        {
+            string[] visto = null;
+            Prueba.AlAbrirse(f =>
+            {
+                visto = new[] { f.Text, f.Controls.OfType<ReportViewer>().Single().Controls[0].Text };
+                f.Close();
+            });
+            abrir();
+            return visto;
+        }
+
+        private static void Ejecuta(string sql, params SQLiteParameter[] parametros)
+        {
+            using (SQLiteConnection conexion = new SQLiteConnection(VariablesGlobales.CadenaConexion))
+            {
+                SQLiteCommand comando = new SQLiteCommand(sql, conexion);
+                comando.Parameters.AddRange(parametros);
+                conexion.Open();
+                comando.ExecuteNonQuery();
+            }
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void AbreUnListadoPorSuCodigoConSusFilas(bool sinParametros)
+        {
+            Preparar();
+            Ejecuta("UPDATE PARAMETROS SET SUBTITULO=@SUBTITULO WHERE ID=1", new SQLiteParameter("@SUBTITULO", "MI EMPRESA"));
+
+            string[] visto = Visor(() =>
+            {
+                if (sinParametros)
+                    Funciones.Informes.AbreInformeMSSinParametros(Provincias, 1);
+                else
+                    Funciones.Informes.AbreInformeMS(Provincias, 1);
+            });
+
+            Assert.Contains("Id\tNombre\r\n1\tALAVA\r\n2\tALBACETE", visto[1]);
+            Assert.Equal(sinParametros ? "Informe" : "LISTADO DE PROVINCIAS", visto[0]);
+            Assert.Equal(!sinParametros, visto[1].Contains("Parametro_Titulo: LISTADO DE PROVINCIAS"));
+            Assert.Equal(!sinParametros, visto[1].Contains("Parametro_SubTitulo: MI EMPRESA"));
+            Assert.Equal(!sinParametros, visto[1].Contains("Parametro_Fecha: " + Funciones.Fechas.FechaHoy()));
+        }
+
+        [Fact]
+        public void ListadoGenericoDeUnaTablaAuxiliar()
+        {
+            Tabla tabla = new Tabla("PROVINCIAS");
+            tabla.AñadirCampo(new Campo2 { Nombre = "ID", TipoDato = Campo2.Tipo.ENTERO, Indice = true });
+            tabla.AñadirCampo(new Campo2 { Nombre = "NOMBRE", TipoDato = Campo2.Tipo.TEXTO, Tamano = 50 });
+            Preparar(tabla);
+            foreach (oGenerico provincia in Provincias)
+                Ejecuta("INSERT INTO PROVINCIAS (ID, NOMBRE) VALUES (@ID, @NOMBRE)", new SQLiteParameter("@ID", provincia.Id), new SQLiteParameter("@NOMBRE", provincia.Nombre));
+
+            string[] visto = Visor(() => Funciones.Informes.AbreInformeMSGenerico("PROVINCIAS", "PROVINCIAS"));
+
+            Assert.Equal("PROVINCIAS", visto[0]);
+            Assert.Contains("Parametro_Titulo: PROVINCIAS", visto[1]);
+            Assert.Contains("Id\tNombre\r\n1\tALAVA\r\n2\tALBACETE", visto[1]);
+        }
+
+        [Theory]
+        [InlineData("ExportaInformeMS")]
+        [InlineData("ExportaInformeMSAPdfSinParametros")]
+        [InlineData("AbreInformeMS")]
+        public void LaExportacionEnDemoSeRechazaConMensajeYPantallaDeCompra(string funcion)
+        {
+            Preparar();
+            Assert.True(VariablesGlobales.EsDemo);
+            List<Form> vistos = new List<Form>();
+            Prueba.AlAbrirse(f =>
+            {
+                vistos.Add(f);
+                f.Close();
+                Prueba.AlAbrirse(g => { vistos.Add(g); g.Close(); });
+            });
+
+            if (funcion == "ExportaInformeMS")
+                Funciones.Informes.ExportaInformeMS(Provincias, 1);
+            else if (funcion == "ExportaInformeMSAPdfSinParametros")
+                Funciones.Informes.ExportaInformeMSAPdfSinParametros(Provincias, 1);
+            else
+                Funciones.Informes.AbreInformeMS(Provincias, 1, "", new Dictionary<string, string>(), "PDF");
+
+            Assert.Equal(2, vistos.Count);
+            Assert.Equal("SU APLICACIÓN ES DEMO. NO TIENE ACCESO A EXPORTACIÓN (FORMATOS PDF,DOC,XLS,RTF,ETC.)", Assert.IsType<frmMensaje>(vistos[0]).mensaje);
+            Assert.IsType<frmComprarAhora>(vistos[1]);
+        }
+
+        [Theory]
+        [InlineData("AbreInformeMS", true, 99, "INFORME/LISTADO NO ENCONTRADO")]
+        [InlineData("AbreInformeMS", true, 2, "INFORME/LISTADO NO ENCONTRADO")]
+        [InlineData("AbreInformeMS", false, 1, "NO HAY DATOS DISPONIBLES PARA MOSTRAR")]
+        [InlineData("AbreInformeMSSinParametros", true, 2, "INFORME/LISTADO NO ENCONTRADO")]
+        [InlineData("AbreInformeMSSinParametros", false, 1, "NO HAY DATOS DISPONIBLES PARA MOSTRAR")]
+        [InlineData("ExportaInformeMS", true, 99, "INFORME/LISTADO NO ENCONTRADO")]
+        [InlineData("ExportaInformeMS", false, 1, "NO HAY DATOS DISPONIBLES PARA MOSTRAR")]
+        [InlineData("ExportaInformeMSAPdfSinParametros", true, 2, "INFORME/LISTADO NO ENCONTRADO")]
+        [InlineData("ExportaInformeMSAPdfSinParametros", false, 1, "NO HAY DATOS DISPONIBLES PARA MOSTRAR")]
+        public void ListadoNoEncontradoOSinDatos(string funcion, bool conDatos, int codigo, string esperado)
+        {
+            Preparar();
+            List<oGenerico> datos = conDatos ? Provincias : null;
+            List<Form> vistos = new List<Form>();
+            Prueba.AlAbrirse(f => { vistos.Add(f); f.Close(); });
+
+            typeof(Funciones.Informes).GetMethod(funcion, new[] { typeof(System.Collections.IEnumerable), typeof(int) }).Invoke(null, new object[] { datos, codigo });
+
+            Assert.Equal(esperado, Assert.IsType<frmMensaje>(Assert.Single(vistos)).mensaje);
+        }
+    }
+}
