@@ -19,6 +19,15 @@ namespace Controles.Tests
             new oGenerico { Id = 2, Nombre = "ALBACETE" }
         };
 
+        private static readonly Dictionary<string, Action<List<oGenerico>, int>> Llamadas = new Dictionary<string, Action<List<oGenerico>, int>>
+        {
+            { "AbreInformeMS", (d, c) => Funciones.Informes.AbreInformeMS(d, c) },
+            { "AbreInformeMSSinParametros", (d, c) => Funciones.Informes.AbreInformeMSSinParametros(d, c) },
+            { "AbreInformeMS exportando", (d, c) => Funciones.Informes.AbreInformeMS(d, c, "", new Dictionary<string, string>(), "PDF") },
+            { "ExportaInformeMS", (d, c) => Funciones.Informes.ExportaInformeMS(d, c) },
+            { "ExportaInformeMSAPdfSinParametros", (d, c) => Funciones.Informes.ExportaInformeMSAPdfSinParametros(d, c) }
+        };
+
         /// <summary>
         /// Base de datos nueva y los listados del programa: el 1 con el listado genérico de la librería, el 2 sin su .rdlc
         /// </summary>
@@ -66,13 +75,7 @@ namespace Controles.Tests
             Preparar();
             Ejecuta("UPDATE PARAMETROS SET SUBTITULO=@SUBTITULO WHERE ID=1", new SQLiteParameter("@SUBTITULO", "MI EMPRESA"));
 
-            string[] visto = Visor(() =>
-            {
-                if (sinParametros)
-                    Funciones.Informes.AbreInformeMSSinParametros(Provincias, 1);
-                else
-                    Funciones.Informes.AbreInformeMS(Provincias, 1);
-            });
+            string[] visto = Visor(() => Llamadas[sinParametros ? "AbreInformeMSSinParametros" : "AbreInformeMS"](Provincias, 1));
 
             Assert.Contains("Id\tNombre\r\n1\tALAVA\r\n2\tALBACETE", visto[1]);
             Assert.Equal(sinParametros ? "Informe" : "LISTADO DE PROVINCIAS", visto[0]);
@@ -101,7 +104,7 @@ namespace Controles.Tests
         [Theory]
         [InlineData("ExportaInformeMS")]
         [InlineData("ExportaInformeMSAPdfSinParametros")]
-        [InlineData("AbreInformeMS")]
+        [InlineData("AbreInformeMS exportando")]
         public void LaExportacionEnDemoSeRechazaConMensajeYPantallaDeCompra(string funcion)
         {
             Preparar();
@@ -114,12 +117,7 @@ namespace Controles.Tests
                 Prueba.AlAbrirse(g => { vistos.Add(g); g.Close(); });
             });
 
-            if (funcion == "ExportaInformeMS")
-                Funciones.Informes.ExportaInformeMS(Provincias, 1);
-            else if (funcion == "ExportaInformeMSAPdfSinParametros")
-                Funciones.Informes.ExportaInformeMSAPdfSinParametros(Provincias, 1);
-            else
-                Funciones.Informes.AbreInformeMS(Provincias, 1, "", new Dictionary<string, string>(), "PDF");
+            Llamadas[funcion](Provincias, 1);
 
             Assert.Equal(2, vistos.Count);
             Assert.Equal("SU APLICACIÓN ES DEMO. NO TIENE ACCESO A EXPORTACIÓN (FORMATOS PDF,DOC,XLS,RTF,ETC.)", Assert.IsType<frmMensaje>(vistos[0]).mensaje);
@@ -139,11 +137,10 @@ namespace Controles.Tests
         public void ListadoNoEncontradoOSinDatos(string funcion, bool conDatos, int codigo, string esperado)
         {
             Preparar();
-            List<oGenerico> datos = conDatos ? Provincias : null;
             List<Form> vistos = new List<Form>();
             Prueba.AlAbrirse(f => { vistos.Add(f); f.Close(); });
 
-            typeof(Funciones.Informes).GetMethod(funcion, new[] { typeof(System.Collections.IEnumerable), typeof(int) }).Invoke(null, new object[] { datos, codigo });
+            Llamadas[funcion](conDatos ? Provincias : null, codigo);
 
             Assert.Equal(esperado, Assert.IsType<frmMensaje>(Assert.Single(vistos)).mensaje);
         }
