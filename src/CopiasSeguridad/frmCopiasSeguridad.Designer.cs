@@ -38,10 +38,10 @@ namespace Controles.CopiasSeguridad
             // 
             // txtArchivo
             // 
-            this.txtArchivo.Location = new System.Drawing.Point(120, 12);
+            this.txtArchivo.Location = new System.Drawing.Point(130, 12);
             this.txtArchivo.Name = "txtArchivo";
             this.txtArchivo.ReadOnly = true;
-            this.txtArchivo.Size = new System.Drawing.Size(360, 20);
+            this.txtArchivo.Size = new System.Drawing.Size(350, 20);
             this.txtArchivo.TabIndex = 1;
             // 
             // lblDestino
@@ -55,9 +55,9 @@ namespace Controles.CopiasSeguridad
             // 
             // txtDestino
             // 
-            this.txtDestino.Location = new System.Drawing.Point(120, 42);
+            this.txtDestino.Location = new System.Drawing.Point(130, 42);
             this.txtDestino.Name = "txtDestino";
-            this.txtDestino.Size = new System.Drawing.Size(326, 20);
+            this.txtDestino.Size = new System.Drawing.Size(316, 20);
             this.txtDestino.TabIndex = 3;
             // 
             // btnExaminar

@@ -38,9 +38,9 @@ namespace Controles.CopiasSeguridad
             // 
             // txtCopia
             // 
-            this.txtCopia.Location = new System.Drawing.Point(130, 12);
+            this.txtCopia.Location = new System.Drawing.Point(150, 12);
             this.txtCopia.Name = "txtCopia";
-            this.txtCopia.Size = new System.Drawing.Size(316, 20);
+            this.txtCopia.Size = new System.Drawing.Size(296, 20);
             this.txtCopia.TabIndex = 1;
             // 
             // btnExaminar
@@ -63,10 +63,10 @@ namespace Controles.CopiasSeguridad
             // 
             // txtArchivo
             // 
-            this.txtArchivo.Location = new System.Drawing.Point(130, 42);
+            this.txtArchivo.Location = new System.Drawing.Point(150, 42);
             this.txtArchivo.Name = "txtArchivo";
             this.txtArchivo.ReadOnly = true;
-            this.txtArchivo.Size = new System.Drawing.Size(350, 20);
+            this.txtArchivo.Size = new System.Drawing.Size(330, 20);
             this.txtArchivo.TabIndex = 4;
             // 
             // btnRestaurar
