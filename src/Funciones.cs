@@ -982,7 +982,7 @@ namespace Controles
                 try 
                 {
                     File.Delete(Archivo);
-                    return Final;
+                    return true;
                 }
                 catch (Exception e) 
                 {
@@ -1147,10 +1147,10 @@ namespace Controles
                 string minxkm = CadenaVacia();
                 double minkmcalculo = 0;
                 int tsegundos = (horas * 3600) + (minutos * 60) + segundos;
-                minkmcalculo = Convert.ToDouble(tsegundos) / distancia;
+                minkmcalculo = Convert.ToDouble(tsegundos) / 60 / distancia;
 
                 double nminkm = Math.Truncate(minkmcalculo);
-                double nsegkm = (minkmcalculo - nminkm) * 60;
+                double nsegkm = Math.Round((minkmcalculo - nminkm) * 60);
 
                 minxkm = Valoraciones.FormatoEntero(Valoraciones.Valorar(nminkm), 2) + ":" + Valoraciones.FormatoEntero(Valoraciones.Valorar(nsegkm), 2);
                 return minxkm;
@@ -2365,7 +2365,7 @@ namespace Controles
                 if (Importe < 0) 
                 {
                     Redondeado = Importe * 100 - 0.5;
-                    Redondeado = Funciones.Valoraciones.Valorar(Redondeado);
+                    Redondeado = Math.Truncate(Redondeado);
                     Redondeado = Redondeado / 100;
                 }
                 else 
