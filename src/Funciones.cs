@@ -2929,7 +2929,6 @@ namespace Controles
                     }
                     catch (Exception e) 
                     {
-                        Funciones.Log.InsertarError("Log.InsertarError", e.Message);
                         Funciones.Pantalla.MuestraMensaje(e.Message);
                     }
                     finally 

@@ -113,6 +113,14 @@ namespace Controles.Tests
             Funciones.Log.InsertarError("Prueba", "mensaje de error");
             Assert.Equal("1|" + hoy + "|Prueba|mensaje de error", Funciones.Datos.ValorConsulta("SELECT ID||'|'||FECHA||'|'||ASUNTO||'|'||MENSAJE FROM ERRORES"));
             Assert.Equal(5, Funciones.Datos.ValorConsulta("SELECT HORA FROM ERRORES").Length);
+
+            // Si la base de datos no se abre, el fallo se muestra por pantalla
+            string cadena = VariablesGlobales.CadenaConexion, mensaje = null;
+            VariablesGlobales.CadenaConexion = Funciones.Datos.DevuelveCadenaConexionDinamica(true, Path.Combine(Prueba.DirectorioDatos, "FALTA", "X.DAT"), "");
+            Prueba.AlAbrirse(f => { mensaje = ((Mensaje.frmMensaje)f).mensaje; f.Close(); });
+            Funciones.Log.InsertarError("Prueba", "otro error");
+            VariablesGlobales.CadenaConexion = cadena;
+            Assert.Contains("UNABLE TO OPEN DATABASE FILE", mensaje);
         }
     }
 }
