@@ -16,8 +16,10 @@ namespace Controles.Tests
             try { Prueba.BaseDatosNueva(); }
             finally { VariablesGlobales.TieneControlUsuarios = false; }
 
-            using (frmGestionUsuario f = new frmGestionUsuario { cadenaConexion = VariablesGlobales.CadenaConexion })
+            using (Form principal = new Form { IsMdiContainer = true })
             {
+                principal.Show();
+                frmGestionUsuario f = new frmGestionUsuario { cadenaConexion = VariablesGlobales.CadenaConexion, MdiParent = principal };
                 f.Show();
                 Application.DoEvents();
                 DataGridView tabla = (DataGridView)f.Controls["Datos"];
