@@ -2810,7 +2810,7 @@ namespace Controles
                 sql = Concatenar("INSERT INTO LOG(ID,USUARIO,FECHA,HORA,TABLA,IP,OPERACION) VALUES(",
                                     Funciones.Datos.UltimoIndice("LOG"), ",@usuario,@fechahoy,'",
                                     Convert.ToString(DateTime.Now.TimeOfDay).Substring(0, 5), "',@tabla,'",
-                                    ip, "',@operacion)");
+                                    Red.ObtenerIp(), "',@operacion)");
 
                 using (SQLiteConnection conexion = new SQLiteConnection(VariablesGlobales.CadenaConexion))
                 {
