@@ -102,11 +102,11 @@ namespace Controles.Tests
         {
             BaseClientes();
             Funciones.Log.Inserta("ana", "CLIENTES", Funciones.Red.ObtenerIp(), "INSERCION");
-            Funciones.Log.Inserta("ana", "CLIENTES", "127.0.0.1", "BORRADO: ID=1");
+            Funciones.Log.Inserta("ana", "CLIENTES", Funciones.Red.ObtenerIp(), "BORRADO: ID=1");
             Assert.Equal(Funciones.Red.ObtenerIp(), Funciones.Datos.ValorConsulta("SELECT IP FROM LOG WHERE ID=1"));
             Assert.Equal(2, Funciones.Log.NumeroRegistros());
             string hoy = DateTime.Today.ToString("yyyy-MM-dd");
-            Assert.Equal("ana|" + hoy + "|CLIENTES|127.0.0.1|BORRADO: ID=1", Funciones.Datos.ValorConsulta("SELECT USUARIO||'|'||FECHA||'|'||TABLA||'|'||IP||'|'||OPERACION FROM LOG WHERE ID=2"));
+            Assert.Equal("ana|" + hoy + "|CLIENTES|" + Funciones.Red.ObtenerIp() + "|BORRADO: ID=1", Funciones.Datos.ValorConsulta("SELECT USUARIO||'|'||FECHA||'|'||TABLA||'|'||IP||'|'||OPERACION FROM LOG WHERE ID=2"));
             Funciones.Log.VaciaLog();
             Assert.Equal(0, Funciones.Log.NumeroRegistros());
 
