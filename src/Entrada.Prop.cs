@@ -398,6 +398,7 @@ namespace Controles
 					// 65.
 					this.Caja.MaxLength = 10;
 					this.Width = 65;
+					this.ContextMenuStrip = contextMenuStrip1;
 				}
 			}
 		}

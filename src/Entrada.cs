@@ -339,8 +339,6 @@ namespace Controles
 			this.InitializeComponent();
 			//desactivamos la funcionalidad del contextMenuStrip
 			this.ContextMenuStrip = null;
-			// tipoDato still has its default, TEXTO, when the constructor runs, so this condition
-			// is never met here and the date menu is never attached.
 			if (tipoDato == TipoDato.FECHA) this.ContextMenuStrip = contextMenuStrip1;
 		}
 
@@ -482,6 +480,7 @@ namespace Controles
 							//no hay ninguno, pero lo cogemos del teclado
 							e.Handled = true;
 							this._Valor = "-" + this._Valor;
+							this.Caja.SelectionStart = this.Caja.Text.Length;
 							return;
 						}
 					}
@@ -602,7 +601,7 @@ namespace Controles
 								valorNuevo += "0";
 						}
 					}
-					else
+					else if (this._Decimales != 0)
 					{
 						//no hay espacios decimales. Hay que añadirlos
 						valorNuevo += ",";

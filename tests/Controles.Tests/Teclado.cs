@@ -1,0 +1,76 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Controles.Tests
+{
+    /// <summary>
+    /// Teclado y ratón de las pruebas: los mensajes que Mono entrega a un control (SendKeys no llega bajo Xvfb)
+    /// </summary>
+    public static class Teclado
+    {
+        public static void Mensaje(Control c, int msg, int w, int l = 0)
+        {
+            object[] a = { Message.Create(c.Handle, msg, (IntPtr)w, (IntPtr)l) };
+            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, a);
+        }
+
+        /// <summary>Pone el foco en la caja y teclea el texto carácter a carácter</summary>
+        public static void Escribir(TextBox caja, string texto)
+        {
+            caja.Focus();
+            Application.DoEvents();
+            foreach (char ch in texto)
+                Mensaje(caja, 0x0102, ch);
+        }
+
+        public static void Tecla(Control c, Keys tecla)
+        {
+            Mensaje(c, 0x0100, (int)tecla);
+            Mensaje(c, 0x0101, (int)tecla);
+        }
+
+        public static void DobleClic(Control c)
+        {
+            Mensaje(c, 0x0201, 1, 0x00050005);
+            Mensaje(c, 0x0202, 0, 0x00050005);
+            Mensaje(c, 0x0203, 1, 0x00050005);
+            Mensaje(c, 0x0202, 0, 0x00050005);
+        }
+
+        /// <summary>Saca el foco al otro control, como el tabulador</summary>
+        public static void Salir(Control destino)
+        {
+            destino.Focus();
+            Application.DoEvents();
+        }
+
+        public static TextBox Caja(Control c, int indice = 0)
+        {
+            return c.Controls.OfType<TextBox>().ElementAt(indice);
+        }
+
+        /// <summary>Formulario anfitrión mostrado con los controles dados y una caja final donde dejar el foco</summary>
+        public static Form Anfitrion(params Control[] controles)
+        {
+            Form f = new Form { Width = 600, Height = 500 };
+            int y = 5;
+            foreach (Control c in controles)
+            {
+                c.Top = y;
+                y += c.Height + 5;
+            }
+            f.Controls.AddRange(controles);
+            f.Controls.Add(new TextBox { Name = "fin", Top = y });
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        public static Control Fin(Form f)
+        {
+            return f.Controls["fin"];
+        }
+    }
+}
