@@ -723,7 +723,7 @@ namespace Controles
             Funciones.Pantalla.AsociaAyudaContextual(boton, "Abre pantalla con los valores seleccionables");
             boton.Height = 21;
             boton.Width = 30;
-            if (this._DatosManuales != null)
+            if (this._DatosManuales != null && !this._ConectadoDatos)
             {
                 bool loencontre = false;
                 if (entrada.Text != Funciones.CadenaVacia())

@@ -21,12 +21,15 @@ namespace Controles.Tests
         {
             caja.Focus();
             Application.DoEvents();
+            caja.SelectAll();
             foreach (char ch in texto)
                 Mensaje(caja, 0x0102, ch);
         }
 
         public static void Tecla(Control c, Keys tecla)
         {
+            c.Focus();
+            Application.DoEvents();
             Mensaje(c, 0x0100, (int)tecla);
             Mensaje(c, 0x0101, (int)tecla);
         }
