@@ -71,6 +71,13 @@ namespace Controles.Tests
             return f;
         }
 
+        /// <summary>Escribe la ruta en el diálogo de archivo de Mono y pulsa su botón (Open/Save)</summary>
+        public static void ElegirArchivo(Form dialogo, string ruta)
+        {
+            dialogo.Controls.OfType<ComboBox>().ElementAt(1).Text = ruta;
+            dialogo.Controls.OfType<Button>().Single(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+        }
+
         public static Control Fin(Form f)
         {
             return f.Controls["fin"];
