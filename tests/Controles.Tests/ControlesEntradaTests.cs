@@ -100,6 +100,32 @@ namespace Controles.Tests
         }
 
         [Fact]
+        public void EntradaCheckEnlazadaEnLaPantallaDeDatos()
+        {
+            Funciones.Datos.EjecutaProceso("INSERT INTO FICHAS (ID, ACTIVO) VALUES (1,'*'),(2,'')");
+            Entrada id = new Entrada { _TipoDato = Entrada.TipoDato.ENTERO, _Columna = "ID", _CampoClave = true };
+            EntradaCheck activo = new EntradaCheck { _Columna = "ACTIVO", Top = 40 };
+            TabPage pagina = new TabPage { Name = "tabPage1" };
+            pagina.Controls.AddRange(new Control[] { id, activo });
+            Solapa solapa = new Solapa { Height = 120 };
+            solapa.TabPages.Add(pagina);
+            TablaListado tabla = new TablaListado { Height = 100 };
+            using (Form f = Teclado.Anfitrion(solapa, tabla))
+            {
+                Datos datos = new Datos { _Formulario = f, _NombreTabla = "FICHAS", _ClaveMaestro = "ID", _Tabla = tabla };
+                f.Controls.Add(datos);
+                datos._cargadatos();
+                Assert.Equal("*", activo._Valor);
+                datos._Siguiente();
+                Assert.Equal("2", id._Valor);
+                Assert.Equal("", activo._Valor);
+                activo.Controls.OfType<CheckBox>().Single().Checked = true;
+                datos._Actualizar();
+                Assert.Equal("*", Funciones.Datos.ValorConsulta("SELECT ACTIVO FROM FICHAS WHERE ID=2"));
+            }
+        }
+
+        [Fact]
         public void BotonMuestraSuIconoYAvisaAlPulsar()
         {
             Boton boton = new Boton { _TipoBoton = Boton.Tipo.USB, _TextoBoton = "Copiar" };
