@@ -30,8 +30,12 @@ namespace Controles.Tests
         {
             c.Focus();
             Application.DoEvents();
-            Mensaje(c, 0x0100, (int)tecla);
-            Mensaje(c, 0x0101, (int)tecla);
+            foreach (int msg in new[] { 0x0100, 0x0101 })
+            {
+                Message m = Message.Create(c.Handle, msg, (IntPtr)(int)tecla, IntPtr.Zero);
+                if (!c.PreProcessMessage(ref m))
+                    Mensaje(c, msg, (int)tecla);
+            }
         }
 
         public static void DobleClic(Control c)
