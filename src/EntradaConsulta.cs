@@ -537,6 +537,8 @@ namespace Controles
             {
                 recalcula(true);
             }
+            //abierto de nuevo tras la búsqueda, para que no se ignoren los valores que lleguen luego (registro cargado por Datos)
+            SuperVariable = _Valor;
         }
         /// <summary>
         /// Hace la consulta en la tabla asociada,

@@ -129,6 +129,8 @@ namespace Controles.Tests
                 Teclado.Salir(Teclado.Fin(f));
                 Assert.Equal("", consulta._Valor);
                 Assert.Equal("", consulta._ValorSalida.Trim());
+                consulta._Valor = "2";
+                Assert.Equal("2", consulta._Valor);
             }
         }
     }
