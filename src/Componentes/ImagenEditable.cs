@@ -20,12 +20,6 @@ namespace Controles.Componentes
         [Category("_FenveVan"), DefaultValue(""), Description("Campo de la tabla que guarda la imagen")]
         public string _Campo { get; set; }
 
-        [Browsable(false)]
-        public Image _Imagen
-        {
-            get { return imagen.Image; }
-        }
-
         public ImagenEditable()
         {
             InitializeComponent();

@@ -86,15 +86,16 @@ namespace Controles.Tests
             Entrada codigo = new Entrada { _TipoDato = Entrada.TipoDato.ENTERO, _CampoClave = true, _Imagen1 = imagen };
             using (Form f = Teclado.Anfitrion(codigo, imagen))
             {
+                PictureBox foto = imagen.Controls.OfType<PictureBox>().Single();
                 Teclado.Escribir(Teclado.Caja(codigo), "1");
-                Assert.Null(imagen._Imagen);
-                ToolStripItem[] opciones = imagen.Controls[0].ContextMenuStrip.Items.Cast<ToolStripItem>().ToArray();
+                Assert.Null(foto.Image);
+                ToolStripItem[] opciones = foto.ContextMenuStrip.Items.Cast<ToolStripItem>().ToArray();
                 Prueba.AlAbrirse(d => Teclado.ElegirArchivo(d, png));
                 opciones.Single(i => i.Text == "Cargar imagen...").PerformClick();
-                Assert.Equal(new Size(10, 8), imagen._Imagen.Size);
+                Assert.Equal(new Size(10, 8), foto.Image.Size);
                 Assert.NotNull(Funciones.Datos.LeeCampoImagen("FICHAS", "FOTO", 1));
                 opciones.Single(i => i.Text == "Quitar imagen").PerformClick();
-                Assert.Null(imagen._Imagen);
+                Assert.Null(foto.Image);
                 Assert.Null(Funciones.Datos.LeeCampoImagen("FICHAS", "FOTO", 1));
             }
         }
