@@ -24,6 +24,7 @@ namespace Controles.Calendario
             // 
             // mes
             // 
+            this.mes.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.mes.Location = new System.Drawing.Point(9, 9);
             this.mes.MaxSelectionCount = 1;
             this.mes.Name = "mes";
@@ -32,9 +33,9 @@ namespace Controles.Calendario
             // 
             // botonAceptar
             // 
-            this.botonAceptar.Location = new System.Drawing.Point(9, 180);
+            this.botonAceptar.Location = new System.Drawing.Point(9, 168);
             this.botonAceptar.Name = "botonAceptar";
-            this.botonAceptar.Size = new System.Drawing.Size(80, 25);
+            this.botonAceptar.Size = new System.Drawing.Size(90, 25);
             this.botonAceptar.TabIndex = 1;
             this.botonAceptar.Text = "Aceptar";
             this.botonAceptar.UseVisualStyleBackColor = true;
@@ -43,9 +44,9 @@ namespace Controles.Calendario
             // botonCancelar
             // 
             this.botonCancelar.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.botonCancelar.Location = new System.Drawing.Point(97, 180);
+            this.botonCancelar.Location = new System.Drawing.Point(105, 168);
             this.botonCancelar.Name = "botonCancelar";
-            this.botonCancelar.Size = new System.Drawing.Size(80, 25);
+            this.botonCancelar.Size = new System.Drawing.Size(90, 25);
             this.botonCancelar.TabIndex = 2;
             this.botonCancelar.Text = "Cancelar";
             this.botonCancelar.UseVisualStyleBackColor = true;
@@ -57,7 +58,7 @@ namespace Controles.Calendario
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.botonCancelar;
-            this.ClientSize = new System.Drawing.Size(246, 214);
+            this.ClientSize = new System.Drawing.Size(204, 202);
             this.Controls.Add(this.mes);
             this.Controls.Add(this.botonAceptar);
             this.Controls.Add(this.botonCancelar);
