@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Controles.Objetos;
@@ -53,10 +54,10 @@ namespace Controles.Tests
         }
 
         [Theory]
-        [InlineData(true, false, 1, "2", "SEVILLA")]
-        [InlineData(false, true, 1, "B", "Beta")]
-        [InlineData(true, true, -1, "1", "CADIZ")]
-        public void SelectorDesdeBotonOF12(bool conectado, bool conF12, int fila, string codigo, string descripcion)
+        [InlineData(true, false, 1, false, "2", "SEVILLA")]
+        [InlineData(false, true, 1, true, "B", "Beta")]
+        [InlineData(true, true, -1, false, "1", "CADIZ")]
+        public void SelectorDesdeBotonOF12(bool conectado, bool conF12, int fila, bool dobleClic, string codigo, string descripcion)
         {
             EntradaConsulta consulta = Consulta(conectado);
             consulta._Valor = conectado ? "1" : "A";
@@ -69,6 +70,11 @@ namespace Controles.Tests
                     filas = tabla.Rows.Count;
                     if (fila < 0)
                         s.Close();
+                    else if (dobleClic)
+                    {
+                        Rectangle celda = tabla.GetCellDisplayRectangle(0, fila, false);
+                        Teclado.DobleClic(tabla, celda.X + 5, celda.Y + 5);
+                    }
                     else
                     {
                         tabla.CurrentCell = tabla.Rows[fila].Cells[0];

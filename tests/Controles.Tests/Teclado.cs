@@ -38,12 +38,14 @@ namespace Controles.Tests
             }
         }
 
-        public static void DobleClic(Control c)
+        public static void DobleClic(Control c, int x = 5, int y = 5)
         {
-            Mensaje(c, 0x0201, 1, 0x00050005);
-            Mensaje(c, 0x0202, 0, 0x00050005);
-            Mensaje(c, 0x0203, 1, 0x00050005);
-            Mensaje(c, 0x0202, 0, 0x00050005);
+            Cursor.Position = c.PointToScreen(new System.Drawing.Point(x, y));
+            int punto = (y << 16) | x;
+            Mensaje(c, 0x0201, 1, punto);
+            Mensaje(c, 0x0202, 0, punto);
+            Mensaje(c, 0x0203, 1, punto);
+            Mensaje(c, 0x0202, 0, punto);
         }
 
         /// <summary>Saca el foco al otro control, como el tabulador</summary>
