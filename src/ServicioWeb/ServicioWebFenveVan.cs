@@ -82,6 +82,12 @@ namespace Controles.ServicioWeb
             this.InvokeAsync("EnviarCorreo", new object[] { para, asunto, cuerpo }, Completado(() => EnviarCorreoCompleted), null);
         }
 
+        [SoapDocumentMethod(EspacioNombres + "EnviarBaseDatos", RequestNamespace = EspacioNombres, ResponseNamespace = EspacioNombres)]
+        public void EnviarBaseDatos(string nombreAplicacion, string mail, string comentario, string nombreFichero, byte[] fichero)
+        {
+            this.Invoke("EnviarBaseDatos", new object[] { nombreAplicacion, mail, comentario, nombreFichero, fichero });
+        }
+
         private System.Threading.SendOrPostCallback Completado(Func<AsyncCompletedEventHandler> evento)
         {
             return delegate (object arg)
