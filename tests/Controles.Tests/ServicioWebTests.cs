@@ -35,7 +35,7 @@ namespace Controles.Tests
 
             Funciones.InsertaOpinion(999, 8, "Muy útil", "ana@correo.es");
             Assert.True(Funciones.GuardaEnWeb("Ana", "ana@correo.es", "Un texto", 999, "5", true));
-            Funciones.CSRecetas.InsertaReceta("Tortilla", "Ana", 7, imagen);
+            SinContexto(() => Funciones.CSRecetas.InsertaReceta("Tortilla", "Ana", 7, imagen));
 
             var opinion = Recibido("InsertaOpinion").Single();
             Assert.Equal(new[] { "999", "8", "Muy útil", "ana@correo.es", Funciones.Aplicacion.NumeroVersion(), Funciones.Aplicacion.SistemaOperativo() },
@@ -65,8 +65,11 @@ namespace Controles.Tests
         {
             Funciones.Datos.AsignarCampo("PARAMETROS", "1", "MAIL", "ana@correo.es");
 
-            for (int arranque = 1; arranque <= 11; arranque++)
-                Funciones.Aplicacion.RegistraNumeroUsosWeb();
+            SinContexto(() =>
+            {
+                for (int arranque = 1; arranque <= 11; arranque++)
+                    Funciones.Aplicacion.RegistraNumeroUsosWeb();
+            });
 
             var usos = Recibido("InsertaUsos", 3);
             Assert.Equal(new[] { 2, 5, 10 }, usos.Select(u => int.Parse(Campo(u, "usos"))).OrderBy(n => n));
@@ -80,7 +83,7 @@ namespace Controles.Tests
             frmRecomendarAmigo formulario = (frmRecomendarAmigo)Abre("Recomendar");
             Rellena(formulario, "Ana", "amigo@correo.es", null);
 
-            Prueba.Pulsar(formulario, "Recomendar");
+            SinContexto(() => Prueba.Pulsar(formulario, "Recomendar"));
 
             Assert.True(formulario.IsDisposed);
             var correo = Recibido("EnviarCorreo").Single();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -19,10 +20,16 @@ namespace Controles.Tests
         public static readonly string Carpeta = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SERVICIOWEB");
         public static readonly string Programa = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..",
             "stubs", "ServicioWeb", "bin", new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\')).Parent.Name, "net48", "ServicioWebFenveVan.exe"));
+        private const string Ajuste = "Controles_ServicioWeb_ServicioWebFenveVan";
         private Process proceso;
 
         public ServidorPrueba()
         {
+            // Dentro del AppDomain de xunit (sin ensamblado de entrada) el proveedor de ajustes de Mono no lee el
+            // Controles.Tests.dll.config: se le pasa a la biblioteca el valor que dice el App.config
+            ClientSettingsSection seccion = (ClientSettingsSection)ConfigurationManager.GetSection("applicationSettings/Controles.Properties.Settings");
+            ApplicationSettingsBase ajustes = (ApplicationSettingsBase)typeof(ServicioWebFenveVan).Assembly.GetType("Controles.Properties.Settings").GetProperty("Default").GetValue(null);
+            ajustes[Ajuste] = seccion.Settings.Get(Ajuste).Value.ValueXml.InnerText;
             Arrancar();
         }
 
@@ -66,6 +73,24 @@ namespace Controles.Tests
         public void Dispose()
         {
             Parar();
+        }
+
+        /// <summary>
+        /// Ejecuta sin contexto de sincronización: las llamadas asíncronas del proxy avisan al contexto actual y, sin
+        /// bucle de mensajes que lo atienda (la prueba no lo tiene), xunit esperaría ese aviso para siempre
+        /// </summary>
+        public static void SinContexto(Action accion)
+        {
+            SynchronizationContext anterior = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                accion();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(anterior);
+            }
         }
 
         public static void Vacia()
