@@ -100,7 +100,7 @@ namespace Controles.Tests
             Form formulario = Abre("BaseDatos");
             Rellena(formulario, null, "ana@correo.es", "No cuadra el listado");
 
-            Assert.Equal("La base de datos se ha enviado correctamente", Envia(formulario));
+            Assert.Equal(Funciones.AMayusculas("La base de datos se ha enviado correctamente"), Envia(formulario));
 
             Assert.True(formulario.IsDisposed);
             var envio = Recibido("EnviarBaseDatos").Single();
@@ -116,7 +116,7 @@ namespace Controles.Tests
             Form formulario = Abre("Consulta");
             Rellena(formulario, "Ana", "ana@correo.es", "¿Cómo se hace una copia?");
 
-            Assert.Equal("Su consulta se ha enviado correctamente", Envia(formulario));
+            Assert.Equal(Funciones.AMayusculas("Su consulta se ha enviado correctamente"), Envia(formulario));
 
             Assert.True(formulario.IsDisposed);
             var consulta = Recibido("GuardaEnWeb").Single();
@@ -137,7 +137,7 @@ namespace Controles.Tests
             Form formulario = Abre(cual);
             Rellena(formulario, nombre, correo, texto);
 
-            Assert.Equal(mensaje, Envia(formulario));
+            Assert.Equal(Funciones.AMayusculas(mensaje), Envia(formulario));
 
             Assert.False(formulario.IsDisposed);
             formulario.Close();
@@ -154,7 +154,7 @@ namespace Controles.Tests
             {
                 Form formulario = Abre(cual);
                 Rellena(formulario, "Ana", "ana@correo.es", "Hola");
-                Assert.Equal(mensaje, Envia(formulario));
+                Assert.Equal(Funciones.AMayusculas(mensaje), Envia(formulario));
                 formulario.Close();
                 Funciones.InsertaOpinion(999, 8, "Muy útil", "ana@correo.es");
                 Assert.Equal("", Funciones.DevuelveVersionAplicacion(999));
@@ -195,16 +195,14 @@ namespace Controles.Tests
         }
 
         /// <summary>
-        /// Pulsa el botón de envío y devuelve el mensaje que muestra, como se escribió (el diálogo lo pasa a mayúsculas)
+        /// Pulsa el botón de envío y devuelve el mensaje que muestra (en mayúsculas, como lo deja Pantalla.MuestraMensaje)
         /// </summary>
         private static string Envia(Form formulario)
         {
             string mostrado = null;
             Prueba.AlAbrirse(f => { mostrado = ((Controles.Mensaje.frmMensaje)f).mensaje; f.Close(); });
             Prueba.Pulsar(formulario, formulario is frmRecomendarAmigo ? "Recomendar" : "Enviar");
-            return new[] { "Su consulta se ha enviado correctamente", "La base de datos se ha enviado correctamente", "No se ha podido enviar la consulta",
-                "No se ha podido enviar la base de datos", "Debe incluir su propio nombre", "Debe indicar la dirección de correo de su amigo",
-                "Debe incluir direcciones de correo válidas", "Debe escribir su consulta" }.FirstOrDefault(m => Funciones.AMayusculas(m) == mostrado) ?? mostrado;
+            return mostrado;
         }
     }
 }
