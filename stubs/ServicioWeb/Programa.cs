@@ -14,7 +14,7 @@ namespace ServicioWebFenveVan
     /// </summary>
     public static class Programa
     {
-        public const string DireccionPorDefecto = "http://127.0.0.1:8731/ServicioWebFenveVan.asmx";
+        public const string DireccionPorDefecto = "http://127.0.0.1:8089/ServicioWebFenveVan.asmx";
         private const string Soap = "http://schemas.xmlsoap.org/soap/envelope/";
 
         public static void Main(string[] args)
