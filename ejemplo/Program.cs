@@ -16,7 +16,7 @@ namespace Ejemplo
         {
             Application.EnableVisualStyles();
             VariablesGlobales.NombreAplicacion = "EJEMPLO DE CONTROLES";
-            VariablesGlobales.CodigoPrograma = 1;
+            VariablesGlobales.CodigoPrograma = 999;
             VariablesGlobales.AbreviaturaAplicacion = "EJEMP";
             VariablesGlobales.GuardarLog = true;
             VariablesGlobales.TieneControlUsuarios = true;
