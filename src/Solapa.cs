@@ -2,8 +2,16 @@ using System.Windows.Forms;
 
 namespace Controles
 {
-    public class Solapa : TabControl
+    /// <summary>
+    /// Solapas de las pantallas de datos: las páginas llamadas tabPageN llevan las entradas que enlaza Datos
+    /// </summary>
+    public partial class Solapa : TabControl
     {
         public NavegadorDatos _Navegador { get; set; }
+
+        public Solapa()
+        {
+            InitializeComponent();
+        }
     }
 }
