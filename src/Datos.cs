@@ -441,7 +441,7 @@ namespace Controles
 					}
 					else if (oEntrada._EsClaveDetalle==true)
 					{
-						// Later overwritten by the lookup-input pass when detail rows exist.
+						// Its detail rows are deleted below; the lookup-input pass may overwrite it.
 						valorDetalle=oEntrada._Columna;
 					}
 				}
@@ -474,6 +474,9 @@ namespace Controles
 				
 				if (encontrado==true)
 				{								
+					micomando.CommandText="DELETE FROM " + _NombreTablaDetalle + " WHERE " + valorDetalle + "=@" + columna;
+					if (valorDetalle!=Funciones.CadenaVacia() && valor!=Funciones.CadenaVacia())
+						micomando.ExecuteNonQuery();
 					foreach (Control c in RecorreFormulario())
 					{
 						EntradaConsulta oEntradaConsulta;
@@ -2431,7 +2434,7 @@ namespace Controles
 		{
 			bool resultado=false;
 			string Consulta;
-			Consulta="SELECT ID FROM " + _NombreTabla + "," + DevuelveNombreTablaDetalle(Indice) + " WHERE " + _NombreTabla + "." + _ClaveMaestro + "=" + DevuelveNombreTablaDetalle(Indice) + "." + _ClaveDetalle;
+			Consulta="SELECT " + _NombreTabla + ".ID FROM " + _NombreTabla + "," + DevuelveNombreTablaDetalle(Indice) + " WHERE " + _NombreTabla + "." + _ClaveMaestro + "=" + DevuelveNombreTablaDetalle(Indice) + "." + _ClaveDetalle;
 			if (Funciones.Valoraciones.Valorar(Funciones.Datos.ValorConsulta(Consulta))>0)
 			{
 				resultado=true;

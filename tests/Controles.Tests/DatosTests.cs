@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Controles.Pantallas;
+using Xunit;
+
+namespace Controles.Tests
+{
+    /// <summary>
+    /// Pantallas de datos como las usa un usuario: frmErrores (tabla ERRORES) y una pantalla anfitriona maestro-detalle
+    /// </summary>
+    public class DatosTests : IDisposable
+    {
+        static string V(string sql) { return Funciones.Datos.ValorConsulta(sql); }
+        static void Sql(string sql) { Funciones.Datos.EjecutaProceso(sql); }
+
+        static IEnumerable<Control> Todos(Control padre)
+        {
+            foreach (Control c in padre.Controls)
+            {
+                yield return c;
+                foreach (Control h in Todos(c))
+                    yield return h;
+            }
+        }
+
+        static string Textos(Form f)
+        {
+            return string.Join("|", Todos(f).Select(c => c is ListBox ? string.Join("|", ((ListBox)c).Items.Cast<object>()) : c.Text));
+        }
+
+        // Texto del aviso abierto (Notificador), que se cierra para la siguiente comprobación
+        static string Aviso()
+        {
+            Notificador n = Application.OpenForms.OfType<Notificador>().LastOrDefault(f => f.Visible);
+            string texto = n == null ? null : Textos(n);
+            foreach (Notificador x in Application.OpenForms.OfType<Notificador>().ToList())
+                x.Close();
+            return texto;
+        }
+
+        static T Control<T>(Form f, string nombre) where T : Control
+        {
+            return (T)f.Controls.Find(nombre, true)[0];
+        }
+
+        static void PulsaDetalle(NavegadorDetalle n, string boton)
+        {
+            ((ToolStrip)n.Controls[0]).Items[boton].PerformClick();
+        }
+
+        readonly List<Form> abiertas = new List<Form>();
+
+        T Abre<T>(T f) where T : Form
+        {
+            abiertas.Add(f);
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        public void Dispose()
+        {
+            Aviso();
+            foreach (Form f in abiertas)
+                f.Close();
+        }
+
+        frmErrores Errores()
+        {
+            Prueba.BaseDatosNueva();
+            Sql("INSERT INTO ERRORES(ID,FECHA,HORA,ASUNTO,MENSAJE) VALUES(1,'2024-05-12','10:00','A1','M1')");
+            Sql("INSERT INTO ERRORES(ID,FECHA,HORA,ASUNTO,MENSAJE) VALUES(2,'2024-05-13','11:00','A2','M2')");
+            Sql("INSERT INTO ERRORES(ID,FECHA,HORA,ASUNTO,MENSAJE) VALUES(3,'2024-05-14','12:00','A3','M3')");
+            return Abre(new frmErrores());
+        }
+
+        frmPedidos Pedidos()
+        {
+            Prueba.BaseDatosNueva(frmPedidos.Tablas());
+            Sql("INSERT INTO PEDIDOS VALUES(1,'P1','2024-05-12',3.5,2,'')");
+            Sql("INSERT INTO PEDIDOS VALUES(2,'P2','2024-05-13',4.25,3,'')");
+            Sql("INSERT INTO LINEAS VALUES(1,1,'L11',1.5)");
+            Sql("INSERT INTO LINEAS VALUES(2,1,'L12',2.5)");
+            Sql("INSERT INTO LINEAS VALUES(3,2,'L21',3.5)");
+            return Abre(new frmPedidos());
+        }
+
+        [Fact]
+        public void ErroresCargaYRecorreLosRegistros()
+        {
+            frmErrores f = Errores();
+            NavegadorDatos nav = Control<NavegadorDatos>(f, "navegadorDatos1");
+            TablaListado tabla = Control<TablaListado>(f, "tablaListado1");
+            Entrada id = Control<Entrada>(f, "entrada1"), asunto = Control<Entrada>(f, "entrada4"), fecha = Control<Entrada>(f, "entrada3");
+
+            Assert.Equal(3, tabla.Rows.Count);
+            Assert.False(tabla.Columns["HORA"].Visible);
+            Assert.Equal("ASUNTO", tabla.Columns["ASUNTO"].HeaderText);
+            Assert.Equal("1|A1|12/05/2024", id._Valor + "|" + asunto._Valor + "|" + fecha._Valor);
+            nav.tlsUltimo.PerformClick();
+            Assert.Equal("3", id._Valor);
+            Assert.Equal(2, tabla.CurrentRow.Index);
+            nav.tlsAnterior.PerformClick();
+            Assert.Equal("A2", asunto._Valor);
+            nav.tlsPrimero.PerformClick();
+            nav.tlsSiguiente.PerformClick();
+            Assert.Equal("2", id._Valor);
+            tabla.CurrentCell = tabla.Rows[2].Cells[0];
+            Assert.Equal("A3", asunto._Valor);
+            Sql("INSERT INTO ERRORES(ID,FECHA,HORA,ASUNTO,MENSAJE) VALUES(4,'2024-05-15','13:00','A4','M4')");
+            nav.tlsActualizar.PerformClick();
+            Assert.Equal(4, tabla.Rows.Count);
+            Assert.Equal("3", id._Valor);
+        }
+
+        [Fact]
+        public void ErroresNuevoYGuardarInsertaElRegistro()
+        {
+            frmErrores f = Errores();
+            NavegadorDatos nav = Control<NavegadorDatos>(f, "navegadorDatos1");
+            Entrada id = Control<Entrada>(f, "entrada1");
+
+            nav.tlsNuevo.PerformClick();
+            Assert.Equal("4", id._Valor);
+            Assert.Equal("Cancelar", nav.tlsNuevo.Text);
+            Control<Entrada>(f, "entrada4")._Valor = "NUEVO";
+            Control<Entrada>(f, "entrada3")._Valor = "150624";
+            nav.tlsGuardar.PerformClick();
+
+            Assert.Equal("NUEVO|2024-06-15", V("SELECT ASUNTO||'|'||FECHA FROM ERRORES WHERE ID=4"));
+            Assert.Contains("Registro insertado", Aviso());
+            Assert.Equal("Nuevo", nav.tlsNuevo.Text);
+            Assert.Equal(4, Control<TablaListado>(f, "tablaListado1").Rows.Count);
+            Assert.Equal("4", id._Valor);
+        }
+
+        [Fact]
+        public void ErroresGuardarActualizaElRegistroActual()
+        {
+            frmErrores f = Errores();
+            NavegadorDatos nav = Control<NavegadorDatos>(f, "navegadorDatos1");
+            nav.tlsSiguiente.PerformClick();
+            Control<Entrada>(f, "entrada4")._Valor = "CAMBIADO";
+            nav.tlsGuardar.PerformClick();
+
+            Assert.Equal("CAMBIADO", V("SELECT ASUNTO FROM ERRORES WHERE ID=2"));
+            Assert.Contains("Registro actualizado", Aviso());
+            Assert.Equal("2", Control<Entrada>(f, "entrada1")._Valor);
+            Assert.Equal("3", V("SELECT COUNT(*) FROM ERRORES"));
+        }
+
+        [Theory]
+        [InlineData("Sí", "2", "2")]
+        [InlineData("No", "3", "3")]
+        public void ErroresBorrarPreguntaYElimina(string respuesta, string quedan, string idActual)
+        {
+            frmErrores f = Errores();
+            NavegadorDatos nav = Control<NavegadorDatos>(f, "navegadorDatos1");
+            nav.tlsUltimo.PerformClick();
+            string pregunta = null;
+            Prueba.AlAbrirse(d => { pregunta = Textos(d); Prueba.Pulsar(d, respuesta); });
+            nav.tlsBorrar.PerformClick();
+
+            Assert.Contains("¿ESTÁ SEGURO DE QUE DESEA ELIMINAR ESTE REGISTRO?", pregunta);
+            Assert.Equal(quedan, V("SELECT COUNT(*) FROM ERRORES"));
+            Assert.Equal(idActual, Control<Entrada>(f, "entrada1")._Valor);
+            Assert.Equal(respuesta == "Sí" ? "Registro eliminado" : null, Aviso()?.Split('|').Last());
+        }
+    }
+}
