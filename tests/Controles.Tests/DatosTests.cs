@@ -168,5 +168,70 @@ namespace Controles.Tests
             Assert.Equal(idActual, Control<Entrada>(f, "entrada1")._Valor);
             Assert.Equal(respuesta == "Sí" ? "Registro eliminado" : null, Aviso()?.Split('|').Last());
         }
+
+        [Fact]
+        public void PedidosElDetalleSigueAlMaestroYSeRecorre()
+        {
+            frmPedidos f = Pedidos();
+            Assert.Equal(2, f.tablaLineas.Rows.Count);
+            Assert.False(f.tablaPedidos.Columns["UNIDADES"].Visible);
+            Assert.Equal("L11", f.descripcion._Valor);
+            f.navegadorLineas.tlsSiguiente.PerformClick();
+            Assert.Equal("L12|2,50", f.descripcion._Valor + "|" + f.importe._Valor);
+            f.navegadorLineas.tlsPrimero.PerformClick();
+            Assert.Equal("1", f.idLinea._Valor);
+            f.navegadorLineas.tlsUltimo.PerformClick();
+            f.navegadorLineas.tlsAnterior.PerformClick();
+            Assert.Equal("1", f.idLinea._Valor);
+            f.navegadorDatos1.tlsSiguiente.PerformClick();
+            Assert.Equal(1, f.tablaLineas.Rows.Count);
+            Assert.Equal("L21|2", f.descripcion._Valor + "|" + f.pedido._Valor);
+        }
+
+        [Fact]
+        public void PedidosNuevoDetalleSeGuardaYSeActualiza()
+        {
+            frmPedidos f = Pedidos();
+            f.navegadorDatos1.tlsSiguiente.PerformClick();
+            PulsaDetalle(f.navegadorDetalle1, "tlsNuevo");
+            Assert.Equal("4|2", f.idLinea._Valor + "|" + f.pedido._Valor);
+            Assert.False(f.navegadorDatos1.Enabled);
+            f.descripcion._Valor = "L22";
+            f.importe._Valor = "7,25";
+            PulsaDetalle(f.navegadorDetalle1, "tlsGuardar");
+            Assert.Equal("2|L22|7.25", V("SELECT PEDIDO||'|'||DESCRIPCION||'|'||IMPORTE FROM LINEAS WHERE ID=4"));
+            Assert.Contains("Registro insertado", Aviso());
+            Assert.True(f.navegadorDatos1.Enabled);
+            Assert.Equal(2, f.tablaLineas.Rows.Count);
+
+            f.descripcion._Valor = "L22B";
+            PulsaDetalle(f.navegadorDetalle1, "tlsGuardar");
+            Assert.Equal("L22B", V("SELECT DESCRIPCION FROM LINEAS WHERE ID=4"));
+            Assert.Contains("Registro actualizado", Aviso());
+            Assert.Equal("4", V("SELECT COUNT(*) FROM LINEAS"));
+        }
+
+        [Fact]
+        public void PedidosBorrarDetalleEliminaLaLinea()
+        {
+            frmPedidos f = Pedidos();
+            f.navegadorLineas.tlsUltimo.PerformClick();
+            PulsaDetalle(f.navegadorDetalle1, "tlsBorrar");
+            Assert.Equal("1,3", V("SELECT group_concat(ID) FROM LINEAS"));
+            Assert.Contains("Registro eliminado", Aviso());
+            Assert.Equal("1|L11", f.idLinea._Valor + "|" + f.descripcion._Valor);
+        }
+
+        [Fact]
+        public void PedidosBorrarMaestroEliminaSusLineas()
+        {
+            frmPedidos f = Pedidos();
+            Prueba.AlAbrirse(d => Prueba.Pulsar(d, "Sí"));
+            f.navegadorDatos1.tlsBorrar.PerformClick();
+            Assert.Equal("2", V("SELECT group_concat(ID) FROM PEDIDOS"));
+            Assert.Equal("3", V("SELECT group_concat(ID) FROM LINEAS"));
+            Assert.Equal("2|L21", f.id._Valor + "|" + f.descripcion._Valor);
+            Assert.Equal("0", V("SELECT COUNT(*) FROM ERRORES"));
+        }
     }
 }

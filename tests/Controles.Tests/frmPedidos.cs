@@ -14,8 +14,8 @@ namespace Controles.Tests
         public NavegadorDatos navegadorLineas = new NavegadorDatos();
         public NavegadorDetalle navegadorDetalle1 = new NavegadorDetalle();
         public Solapa solapa1 = new Solapa();
-        public TablaListado tablaPedidos = new TablaListado();
-        public TablaListado tablaLineas = new TablaListado();
+        public TablaListado tablaPedidos = new TablaListado { AllowUserToAddRows = false, ReadOnly = true };
+        public TablaListado tablaLineas = new TablaListado { AllowUserToAddRows = false, ReadOnly = true };
         public Entrada id, nombre, fecha, precio, unidades, bloqueo, idLinea, pedido, descripcion, importe;
 
         public static Tabla[] Tablas()
