@@ -2411,6 +2411,12 @@ namespace Controles
 					bindingSource1.Sort=tempOrden1;
 				}
 				
+				// Saves read the inputs and reload, so the bindings only show the rows: an input left empty
+				// or half typed must not cancel its own validation by writing back into a typed column.
+				foreach (Control c1 in RecorreFormulario())
+					foreach (Binding enlace in c1.DataBindings)
+						enlace.DataSourceUpdateMode=DataSourceUpdateMode.Never;
+				
 				LanzaDespuesDeCargar(null);
 			}
 			

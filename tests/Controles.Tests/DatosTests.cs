@@ -233,5 +233,58 @@ namespace Controles.Tests
             Assert.Equal("2|L21", f.id._Valor + "|" + f.descripcion._Valor);
             Assert.Equal("0", V("SELECT COUNT(*) FROM ERRORES"));
         }
+
+        [Theory]
+        [InlineData("obligatorio", "guardar", "EL CAMPO 'NOMBRE' HA DE RELLENARSE")]
+        [InlineData("bloqueo", "guardar", "PEDIDO CERRADO")]
+        [InlineData("bloqueo", "borrar", "PEDIDO CERRADO")]
+        [InlineData("veto", "guardar", null)]
+        [InlineData("veto", "borrar", null)]
+        public void PedidosComprobacionesImpidenGuardarYBorrar(string caso, string accion, string mensaje)
+        {
+            frmPedidos f = Pedidos();
+            NavegadorDatos nav = f.navegadorDatos1;
+            f.nombre._Valor = caso == "obligatorio" ? "" : "CAMBIADO";
+            if (caso == "bloqueo")
+                f.bloqueo._Valor = "X";
+            nav.__AntesDeActualizarMaestro += (s, e) => nav.NoGuardar = caso == "veto";
+            nav.__AntesDeBorrarMaestro += (s, e) => nav.NoGuardar = caso == "veto";
+            string visto = null;
+            Action<Form> aceptar = d => { visto = Textos(d); Prueba.Pulsar(d, "Aceptar"); };
+            if (accion == "borrar")
+                Prueba.AlAbrirse(d => { if (mensaje != null) Prueba.AlAbrirse(aceptar); Prueba.Pulsar(d, "Sí"); });
+            else if (mensaje != null)
+                Prueba.AlAbrirse(aceptar);
+            (accion == "borrar" ? nav.tlsBorrar : nav.tlsGuardar).PerformClick();
+
+            Assert.Equal(mensaje, visto?.Split('|').FirstOrDefault(t => t == mensaje));
+            Assert.Equal("P1|P2", V("SELECT group_concat(NOMBRE,'|') FROM PEDIDOS"));
+            Assert.Equal("3", V("SELECT COUNT(*) FROM LINEAS"));
+            Assert.False(nav.NoGuardar);
+        }
+
+        [Theory]
+        [InlineData("nuevo", "fecha", "15/06/2024", "FECHA", "2024-06-15")]
+        [InlineData("nuevo", "precio", "3,5", "PRECIO", "3.5")]
+        [InlineData("nuevo", "unidades", "", "UNIDADES", "0")]
+        [InlineData("guardar", "precio", "1234,56", "PRECIO", "1234.56")]
+        [InlineData("guardar", "fecha", "010224", "FECHA", "2024-02-01")]
+        public void PedidosGuardaFechasRealesYEnterosComoSusTipos(string accion, string entrada, string valor, string columna, string guardado)
+        {
+            frmPedidos f = Pedidos();
+            if (accion == "nuevo")
+            {
+                f.navegadorDatos1.tlsNuevo.PerformClick();
+                f.nombre._Valor = "P3";
+            }
+            ((Entrada)typeof(frmPedidos).GetField(entrada).GetValue(f))._Valor = valor;
+            f.navegadorDatos1.tlsGuardar.PerformClick();
+
+            string id = accion == "nuevo" ? "3" : "1";
+            Assert.Equal(guardado, V("SELECT CAST(" + columna + " AS TEXT) FROM PEDIDOS WHERE ID=" + id));
+            Assert.Equal(columna == "PRECIO" ? "real" : columna == "UNIDADES" ? "integer" : "text", V("SELECT typeof(" + columna + ") FROM PEDIDOS WHERE ID=" + id));
+            Assert.Equal(id, f.id._Valor);
+            Assert.Equal("Nuevo", f.navegadorDatos1.tlsNuevo.Text);
+        }
     }
 }
