@@ -15,7 +15,7 @@ namespace Controles.Tests
         static string V(string sql) { return Funciones.Datos.ValorConsulta(sql); }
         static void Sql(string sql) { Funciones.Datos.EjecutaProceso(sql); }
 
-        static IEnumerable<Control> Todos(Control padre)
+        internal static IEnumerable<Control> Todos(Control padre)
         {
             foreach (Control c in padre.Controls)
             {
@@ -25,7 +25,7 @@ namespace Controles.Tests
             }
         }
 
-        static string Textos(Form f)
+        internal static string Textos(Form f)
         {
             return string.Join("|", Todos(f).Select(c => c is ListBox ? string.Join("|", ((ListBox)c).Items.Cast<object>()) : c.Text));
         }
