@@ -67,13 +67,18 @@ namespace Controles.Tests
                 f.Close();
         }
 
+        // frmErrores se abre como desde el menú de ayuda (proceso 1013)
         frmErrores Errores()
         {
             Prueba.BaseDatosNueva();
             Sql("INSERT INTO ERRORES(ID,FECHA,HORA,ASUNTO,MENSAJE) VALUES(1,'2024-05-12','10:00','A1','M1')");
             Sql("INSERT INTO ERRORES(ID,FECHA,HORA,ASUNTO,MENSAJE) VALUES(2,'2024-05-13','11:00','A2','M2')");
             Sql("INSERT INTO ERRORES(ID,FECHA,HORA,ASUNTO,MENSAJE) VALUES(3,'2024-05-14','12:00','A3','M3')");
-            return Abre(new frmErrores());
+            Funciones.Procesos.RealizaProceso(1013, null);
+            frmErrores f = Application.OpenForms.OfType<frmErrores>().Single();
+            abiertas.Add(f);
+            Application.DoEvents();
+            return f;
         }
 
         frmPedidos Pedidos()
