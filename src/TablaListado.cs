@@ -21,6 +21,30 @@ namespace Controles
             InitializeComponent();
         }
 
+        protected override void OnDataSourceChanged(System.EventArgs e)
+        {
+            BindingSource origen = DataSource as BindingSource;
+            if (origen != null && _Datos != null && _Tipo == TipoTabla.MAESTRO)
+                origen.CurrencyManager.CurrentChanged += Maestro_CurrentChanged;
+            base.OnDataSourceChanged(e);
+        }
+
+        /// <summary>
+        /// Al moverse el maestro, cada detalle vuelve a su primera fila antes de rehacer su lista, para que su
+        /// rejilla no busque la fila anterior entre las nuevas (en Mono, la posición vieja fuera de la lista nueva
+        /// lanzaba ArgumentOutOfRangeException)
+        /// </summary>
+        private void Maestro_CurrentChanged(object sender, System.EventArgs e)
+        {
+            foreach (TablaListado detalle in new[] { _Datos._TablaDetalle, _Datos._TablaDetalle2, _Datos._TablaDetalle3, _Datos._TablaDetalle4,
+                _Datos._TablaDetalle5, _Datos._TablaDetalle6, _Datos._TablaDetalle7, _Datos._TablaDetalle8 })
+            {
+                BindingSource origen = detalle == null ? null : detalle.DataSource as BindingSource;
+                if (origen != null && origen.Count > 0)
+                    origen.Position = 0;
+            }
+        }
+
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
         {
             base.OnDataBindingComplete(e);

@@ -183,14 +183,17 @@ namespace Controles.Tests
             Assert.Equal("L11", f.descripcion._Valor);
             f.navegadorLineas.tlsSiguiente.PerformClick();
             Assert.Equal("L12|2,50", f.descripcion._Valor + "|" + f.importe._Valor);
-            f.navegadorLineas.tlsPrimero.PerformClick();
-            Assert.Equal("1", f.idLinea._Valor);
-            f.navegadorLineas.tlsUltimo.PerformClick();
             f.navegadorLineas.tlsAnterior.PerformClick();
             Assert.Equal("1", f.idLinea._Valor);
+            f.navegadorLineas.tlsPrimero.PerformClick();
+            f.navegadorLineas.tlsUltimo.PerformClick();
+            Assert.Equal("2", f.idLinea._Valor);
             f.navegadorDatos1.tlsSiguiente.PerformClick();
             Assert.Equal(1, f.tablaLineas.Rows.Count);
             Assert.Equal("L21|2", f.descripcion._Valor + "|" + f.pedido._Valor);
+            f.tablaPedidos.CurrentCell = f.tablaPedidos.Rows[0].Cells[0];
+            Assert.Equal(2, f.tablaLineas.Rows.Count);
+            Assert.Equal("1|L11", f.id._Valor + "|" + f.descripcion._Valor);
         }
 
         [Fact]
