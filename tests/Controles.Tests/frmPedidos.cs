@@ -34,7 +34,7 @@ namespace Controles.Tests
 
         public frmPedidos()
         {
-            TabPage tabPage1 = new TabPage { Name = "tabPage1", Text = "Pedidos y líneas" };
+            TabPage tabPage1 = new TabPage { Name = "tabPage1", Text = "Pedidos" }, tabPage2 = new TabPage { Name = "tabPage2", Text = "Líneas" };
             id = Nueva(tabPage1, 0, "ID", Entrada.TipoDato.ENTERO);
             id._CampoClave = true;
             nombre = Nueva(tabPage1, 1, "NOMBRE", Entrada.TipoDato.TEXTO);
@@ -47,12 +47,12 @@ namespace Controles.Tests
             bloqueo = Nueva(tabPage1, 5, "BLOQUEO", Entrada.TipoDato.TEXTO);
             bloqueo._EsCampoBloqueo = true;
             bloqueo._TextoBloqueo = "Pedido cerrado";
-            idLinea = Nueva(tabPage1, 0, "ID", Entrada.TipoDato.ENTERO, Entrada.Tipo.DETALLE);
+            idLinea = Nueva(tabPage2, 0, "ID", Entrada.TipoDato.ENTERO, Entrada.Tipo.DETALLE);
             idLinea._CampoClave = true;
-            pedido = Nueva(tabPage1, 1, "PEDIDO", Entrada.TipoDato.ENTERO, Entrada.Tipo.DETALLE);
+            pedido = Nueva(tabPage2, 1, "PEDIDO", Entrada.TipoDato.ENTERO, Entrada.Tipo.DETALLE);
             pedido._EsClaveDetalle = true;
-            descripcion = Nueva(tabPage1, 2, "DESCRIPCION", Entrada.TipoDato.TEXTO, Entrada.Tipo.DETALLE);
-            importe = Nueva(tabPage1, 3, "IMPORTE", Entrada.TipoDato.MONEDA, Entrada.Tipo.DETALLE);
+            descripcion = Nueva(tabPage2, 2, "DESCRIPCION", Entrada.TipoDato.TEXTO, Entrada.Tipo.DETALLE);
+            importe = Nueva(tabPage2, 3, "IMPORTE", Entrada.TipoDato.MONEDA, Entrada.Tipo.DETALLE);
             importe._Decimales = 2;
 
             tablaPedidos._Datos = datos1;
@@ -66,8 +66,9 @@ namespace Controles.Tests
             navegadorLineas.Dock = DockStyle.Bottom;
             navegadorDetalle1._NavegadorDatos = navegadorDatos1;
             navegadorDetalle1.SetBounds(520, 240, 41, 140);
-            tabPage1.Controls.AddRange(new Control[] { tablaPedidos, datos1, tablaLineas, navegadorDetalle1, navegadorLineas });
-            solapa1.TabPages.Add(tabPage1);
+            tabPage1.Controls.AddRange(new Control[] { tablaPedidos, datos1 });
+            tabPage2.Controls.AddRange(new Control[] { tablaLineas, navegadorDetalle1, navegadorLineas });
+            solapa1.TabPages.AddRange(new[] { tabPage1, tabPage2 });
             solapa1.Dock = DockStyle.Fill;
             solapa1._Navegador = navegadorDatos1;
             navegadorDatos1._Datos = datos1;
