@@ -537,6 +537,8 @@ namespace Controles
             {
                 recalcula(true);
             }
+            //abierto de nuevo tras la búsqueda, para que no se ignoren los valores que lleguen luego (registro cargado por Datos)
+            SuperVariable = _Valor;
         }
         /// <summary>
         /// Hace la consulta en la tabla asociada,
@@ -723,7 +725,7 @@ namespace Controles
             Funciones.Pantalla.AsociaAyudaContextual(boton, "Abre pantalla con los valores seleccionables");
             boton.Height = 21;
             boton.Width = 30;
-            if (this._DatosManuales != null)
+            if (this._DatosManuales != null && !this._ConectadoDatos)
             {
                 bool loencontre = false;
                 if (entrada.Text != Funciones.CadenaVacia())
