@@ -441,7 +441,7 @@ namespace Controles
 					}
 					else if (oEntrada._EsClaveDetalle==true)
 					{
-						// Later overwritten by the lookup-input pass when detail rows exist.
+						// Its detail rows are deleted below; the lookup-input pass may overwrite it.
 						valorDetalle=oEntrada._Columna;
 					}
 				}
@@ -474,6 +474,9 @@ namespace Controles
 				
 				if (encontrado==true)
 				{								
+					micomando.CommandText="DELETE FROM " + _NombreTablaDetalle + " WHERE " + valorDetalle + "=@" + columna;
+					if (valorDetalle!=Funciones.CadenaVacia() && valor!=Funciones.CadenaVacia())
+						micomando.ExecuteNonQuery();
 					foreach (Control c in RecorreFormulario())
 					{
 						EntradaConsulta oEntradaConsulta;
@@ -2408,6 +2411,12 @@ namespace Controles
 					bindingSource1.Sort=tempOrden1;
 				}
 				
+				// Saves read the inputs and reload, so the bindings only show the rows: an input left empty
+				// or half typed must not cancel its own validation by writing back into a typed column.
+				foreach (Control c1 in RecorreFormulario())
+					foreach (Binding enlace in c1.DataBindings)
+						enlace.DataSourceUpdateMode=DataSourceUpdateMode.Never;
+				
 				LanzaDespuesDeCargar(null);
 			}
 			
@@ -2431,7 +2440,7 @@ namespace Controles
 		{
 			bool resultado=false;
 			string Consulta;
-			Consulta="SELECT ID FROM " + _NombreTabla + "," + DevuelveNombreTablaDetalle(Indice) + " WHERE " + _NombreTabla + "." + _ClaveMaestro + "=" + DevuelveNombreTablaDetalle(Indice) + "." + _ClaveDetalle;
+			Consulta="SELECT " + _NombreTabla + ".ID FROM " + _NombreTabla + "," + DevuelveNombreTablaDetalle(Indice) + " WHERE " + _NombreTabla + "." + _ClaveMaestro + "=" + DevuelveNombreTablaDetalle(Indice) + "." + _ClaveDetalle;
 			if (Funciones.Valoraciones.Valorar(Funciones.Datos.ValorConsulta(Consulta))>0)
 			{
 				resultado=true;
