@@ -35,6 +35,7 @@ namespace Ejemplo
             this.tablaListado1 = new Controles.TablaListado();
             this.tablaDetalle = new Controles.TablaListado();
             this.navegadorDetalle1 = new Controles.NavegadorDetalle();
+            this.navegadorVisitas = new Controles.NavegadorDatos();
             this.solapa1.SuspendLayout();
             this.tabPage1.SuspendLayout();
             this.tabPage2.SuspendLayout();
@@ -72,6 +73,7 @@ namespace Ejemplo
             this.tabPage2.BackColor = System.Drawing.Color.LightSteelBlue;
             this.tabPage2.Controls.Add(this.tablaDetalle);
             this.tabPage2.Controls.Add(this.navegadorDetalle1);
+            this.tabPage2.Controls.Add(this.navegadorVisitas);
             this.tabPage2.Controls.Add(this.entradaDetalleId);
             this.tabPage2.Controls.Add(this.entradaDetalleCliente);
             this.tabPage2.Controls.Add(this.entradaDetalleFecha);
@@ -134,7 +136,7 @@ namespace Ejemplo
             this.tablaDetalle.Name = "tablaDetalle";
             this.tablaDetalle.ReadOnly = true;
             this.tablaDetalle.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.tablaDetalle.Size = new System.Drawing.Size(702, 180);
+            this.tablaDetalle.Size = new System.Drawing.Size(650, 180);
             this.tablaDetalle.TabStop = false;
             this.tablaDetalle._IndiceBarraDetalle = 0;
             // 
@@ -257,6 +259,8 @@ namespace Ejemplo
             // 
             this.consultaProvincia._Columna = "PROVINCIA";
             this.consultaProvincia._Consulta = "SELECT ID, NOMBRE FROM PROVINCIAS";
+            this.consultaProvincia._NombreTablaLectura = "PROVINCIAS";
+            this.consultaProvincia._ConectadoDatos = true;
             this.consultaProvincia._Numerico = true;
             this.consultaProvincia._TablaVisible = true;
             this.consultaProvincia._Tipo = Controles.EntradaConsulta.Tipo.MAESTRO;
@@ -281,10 +285,19 @@ namespace Ejemplo
             // 
             this.navegadorDetalle1._IndiceDetalle = 0;
             this.navegadorDetalle1._NavegadorDatos = this.navegadorDatos1;
-            this.navegadorDetalle1.Location = new System.Drawing.Point(0, 185);
+            this.navegadorDetalle1.Location = new System.Drawing.Point(655, 0);
             this.navegadorDetalle1.Name = "navegadorDetalle1";
-            this.navegadorDetalle1.Size = new System.Drawing.Size(702, 40);
+            this.navegadorDetalle1.Size = new System.Drawing.Size(41, 140);
             this.navegadorDetalle1.TabIndex = 4;
+            // 
+            // navegadorVisitas
+            // 
+            this.navegadorVisitas._Datos = this.datos1;
+            this.navegadorVisitas._Tipo = Controles.NavegadorDatos.Tipo.DETALLE;
+            this.navegadorVisitas.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.navegadorVisitas.Name = "navegadorVisitas";
+            this.navegadorVisitas.Size = new System.Drawing.Size(702, 48);
+            this.navegadorVisitas.TabIndex = 5;
             // 
             // frmClientes
             // 
@@ -318,6 +331,7 @@ namespace Ejemplo
         private Controles.EntradaConsulta consultaProvincia;
         private Controles.EntradaCheck checkActivo;
         private Controles.NavegadorDetalle navegadorDetalle1;
+        private Controles.NavegadorDatos navegadorVisitas;
         private Controles.Entrada entradaId;
         private Controles.Entrada entradaNombre;
         private Controles.Entrada entradaAlta;
