@@ -26,10 +26,10 @@ namespace Controles.Tests
         public ServidorPrueba()
         {
             // Dentro del AppDomain de xunit (sin ensamblado de entrada) el proveedor de ajustes de Mono no lee el
-            // Controles.Tests.dll.config: se le pasa a la biblioteca el valor que dice el App.config
-            ClientSettingsSection seccion = (ClientSettingsSection)ConfigurationManager.GetSection("applicationSettings/Controles.Properties.Settings");
+            // Controles.Tests.dll.config: se le pasa a la biblioteca el valor que dice el App.config. Se lee el archivo: en Mono,
+            // una vez cargados los ajustes (una prueba anterior que llame al servicio), GetSection de esa sección devuelve null
             ApplicationSettingsBase ajustes = (ApplicationSettingsBase)typeof(ServicioWebFenveVan).Assembly.GetType("Controles.Properties.Settings").GetProperty("Default").GetValue(null);
-            ajustes[Ajuste] = seccion.Settings.Get(Ajuste).Value.ValueXml.InnerText;
+            ajustes[Ajuste] = XDocument.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile).Descendants("setting").First(e => (string)e.Attribute("name") == Ajuste).Element("value").Value;
             Arrancar();
         }
 
