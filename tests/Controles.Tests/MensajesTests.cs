@@ -47,9 +47,10 @@ namespace Controles.Tests
         [Fact]
         public void ElAvisoSeMuestraSinBloquearYSeCierraSolo()
         {
+            Notificador[] anteriores = Application.OpenForms.OfType<Notificador>().ToArray();
             Stopwatch reloj = Stopwatch.StartNew();
             Funciones.Pantalla.MuestraNotificador("Copia terminada");
-            Notificador aviso = Application.OpenForms.OfType<Notificador>().Single(f => f.Visible);
+            Notificador aviso = Application.OpenForms.OfType<Notificador>().Single(f => f.Visible && !anteriores.Contains(f));
             Assert.True(reloj.ElapsedMilliseconds < 1000);
             Assert.Equal("|FenveVan.com|COPIA TERMINADA", "|" + DatosTests.Textos(aviso));
 
