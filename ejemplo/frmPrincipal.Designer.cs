@@ -21,6 +21,7 @@ namespace Ejemplo
             this.menuDatos = new System.Windows.Forms.ToolStripMenuItem();
             this.menuClientes = new System.Windows.Forms.ToolStripMenuItem();
             this.menuUsuarios = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuRecomendar = new System.Windows.Forms.ToolStripMenuItem();
             this.menuListados = new System.Windows.Forms.ToolStripMenuItem();
             this.menuListadoClientes = new System.Windows.Forms.ToolStripMenuItem();
             this.menuListadoProvincias = new System.Windows.Forms.ToolStripMenuItem();
@@ -41,7 +42,8 @@ namespace Ejemplo
             // 
             this.menuDatos.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.menuClientes,
-            this.menuUsuarios});
+            this.menuUsuarios,
+            this.menuRecomendar});
             this.menuDatos.Name = "menuDatos";
             this.menuDatos.Text = "DATOS";
             // 
@@ -56,6 +58,12 @@ namespace Ejemplo
             this.menuUsuarios.Name = "menuUsuarios";
             this.menuUsuarios.Text = "USUARIOS";
             this.menuUsuarios.Click += new System.EventHandler(this.menuUsuarios_Click);
+            // 
+            // menuRecomendar
+            // 
+            this.menuRecomendar.Name = "menuRecomendar";
+            this.menuRecomendar.Text = "RECOMENDAR A UN AMIGO";
+            this.menuRecomendar.Click += new System.EventHandler(this.menuRecomendar_Click);
             // 
             // menuListados
             // 
@@ -100,6 +108,7 @@ namespace Ejemplo
         private System.Windows.Forms.ToolStripMenuItem menuDatos;
         private System.Windows.Forms.ToolStripMenuItem menuClientes;
         private System.Windows.Forms.ToolStripMenuItem menuUsuarios;
+        private System.Windows.Forms.ToolStripMenuItem menuRecomendar;
         private System.Windows.Forms.ToolStripMenuItem menuListados;
         private System.Windows.Forms.ToolStripMenuItem menuListadoClientes;
         private System.Windows.Forms.ToolStripMenuItem menuListadoProvincias;

@@ -56,6 +56,11 @@ namespace Ejemplo
             usuarios.Show();
         }
 
+        private void menuRecomendar_Click(object sender, EventArgs e)
+        {
+            new Controles.Envios.frmRecomendarAmigo { MdiParent = this }.Show();
+        }
+
         private void menuListadoProvincias_Click(object sender, EventArgs e)
         {
             Funciones.Informes.AbreInformeMSGenerico("PROVINCIAS", "LISTADO DE PROVINCIAS");
