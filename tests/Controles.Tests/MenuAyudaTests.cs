@@ -38,11 +38,7 @@ namespace Controles.Tests
 
         private static string Cuenta(string tabla) => Funciones.Datos.ValorConsulta("SELECT COUNT(*) FROM " + tabla);
 
-        private static void Responder(Form f, bool si)
-        {
-            ((Mensaje.frmMensajeSiNo)f)._Respuesta = si;
-            f.Close();
-        }
+        private static void Responder(Form f, bool si) => Prueba.Pulsar(f, si ? "Sí" : "No");
 
         [Fact]
         public void MenuDeAyudaEnDemoOfreceComprarYActivarConSusIconos()
@@ -104,7 +100,7 @@ namespace Controles.Tests
             Prueba.BaseDatosNueva();
             VariablesGlobales.EstructuraMenu = new List<NodoMenu> { new NodoMenu(1, 0, "ACERCA DEL PROGRAMA", "AcercaDe.frmAcercaDe", "Ficha", true, 1065) };
             Form abierto = null;
-            Prueba.AlAbrirse(f => { abierto = f; f.Close(); });
+            Prueba.AlAbrirse(f => { abierto = f; Prueba.Pulsar(f, "Aceptar"); });
 
             Funciones.Pantalla.AbreFormularioAplicacion("acercade.frmacercade");
 
@@ -125,7 +121,7 @@ namespace Controles.Tests
             Form copias = Abre<CopiasSeguridad.frmCopiasSeguridad>(1003, padre);
 
             copias.Controls["txtDestino"].Text = carpeta;
-            Prueba.AlAbrirse(f => f.Close());
+            Prueba.AlAbrirse(f => Prueba.Pulsar(f, "Aceptar"));
             Prueba.Pulsar(copias, "Realizar copia");
 
             string copia = Directory.GetFiles(carpeta).Single();
@@ -152,7 +148,7 @@ namespace Controles.Tests
             Prueba.AlAbrirse(f =>
             {
                 if (confirmar)
-                    Prueba.AlAbrirse(g => g.Close());
+                    Prueba.AlAbrirse(g => Prueba.Pulsar(g, "Aceptar"));
                 Responder(f, confirmar);
             });
             Prueba.Pulsar(restauracion, "Restaurar");
@@ -168,7 +164,7 @@ namespace Controles.Tests
         {
             Prueba.BaseDatosNueva();
             string demo = null, mostrada = null, precio = null;
-            Prueba.AlAbrirse(f => { demo = Texto(f, "lblDemo"); mostrada = Texto(f, "lblLimitacion"); precio = Texto(f, "lblPrecio"); f.Close(); });
+            Prueba.AlAbrirse(f => { demo = Texto(f, "lblDemo"); mostrada = Texto(f, "lblLimitacion"); precio = Texto(f, "lblPrecio"); Prueba.Pulsar(f, "Cerrar"); });
 
             if (limitacion == null)
                 Funciones.Procesos.RealizaProceso(1006, null);
@@ -191,7 +187,7 @@ namespace Controles.Tests
             Form activacion = Abre<Activaciones.frmActivacion>(1007, padre);
             activacion.Controls["txtClave"].Text = clave;
             string aviso = null;
-            Prueba.AlAbrirse(f => { aviso = ((Mensaje.frmMensaje)f).mensaje; f.Close(); });
+            Prueba.AlAbrirse(f => { aviso = ((Mensaje.frmMensaje)f).mensaje; Prueba.Pulsar(f, "Aceptar"); });
 
             Prueba.Pulsar(activacion, "Activar");
 
