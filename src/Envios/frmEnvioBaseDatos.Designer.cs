@@ -34,7 +34,7 @@ namespace Controles.Envios
             this.groupBox1.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.groupBox1.Location = new System.Drawing.Point(12, 12);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(363, 222);
+            this.groupBox1.Size = new System.Drawing.Size(363, 236);
             this.groupBox1.TabIndex = 0;
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "Enviar la base de datos al proveedor";
@@ -68,14 +68,14 @@ namespace Controles.Envios
             this.Comentario._TipoDato = Controles.Entrada.TipoDato.MEMO;
             this.Comentario._Titulo = "COMENTARIO:";
             this.Comentario.BackColor = System.Drawing.Color.LightSteelBlue;
-            this.Comentario.Location = new System.Drawing.Point(15, 92);
+            this.Comentario.Location = new System.Drawing.Point(15, 98);
             this.Comentario.Name = "Comentario";
             this.Comentario.Size = new System.Drawing.Size(332, 90);
             this.Comentario.TabIndex = 1;
             // 
             // Boton
             // 
-            this.Boton.Location = new System.Drawing.Point(124, 190);
+            this.Boton.Location = new System.Drawing.Point(124, 200);
             this.Boton.Name = "Boton";
             this.Boton.Size = new System.Drawing.Size(113, 23);
             this.Boton.TabIndex = 2;
@@ -88,7 +88,7 @@ namespace Controles.Envios
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.LightSteelBlue;
-            this.ClientSize = new System.Drawing.Size(387, 246);
+            this.ClientSize = new System.Drawing.Size(387, 260);
             this.Controls.Add(this.groupBox1);
             this.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;

@@ -34,7 +34,7 @@ namespace Controles.Envios
             this.groupBox1.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.groupBox1.Location = new System.Drawing.Point(12, 12);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(363, 222);
+            this.groupBox1.Size = new System.Drawing.Size(363, 236);
             this.groupBox1.TabIndex = 0;
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "Enviar una consulta al proveedor";
@@ -58,7 +58,7 @@ namespace Controles.Envios
             this.Correo._TipoDato = Controles.Entrada.TipoDato.TEXTO;
             this.Correo._Titulo = "SU DIRECCIÓN DE CORREO:";
             this.Correo.BackColor = System.Drawing.Color.LightSteelBlue;
-            this.Correo.Location = new System.Drawing.Point(15, 58);
+            this.Correo.Location = new System.Drawing.Point(15, 62);
             this.Correo.Name = "Correo";
             this.Correo.Size = new System.Drawing.Size(332, 36);
             this.Correo.TabIndex = 1;
@@ -71,14 +71,14 @@ namespace Controles.Envios
             this.Consulta._TipoDato = Controles.Entrada.TipoDato.MEMO;
             this.Consulta._Titulo = "CONSULTA:";
             this.Consulta.BackColor = System.Drawing.Color.LightSteelBlue;
-            this.Consulta.Location = new System.Drawing.Point(15, 97);
+            this.Consulta.Location = new System.Drawing.Point(15, 105);
             this.Consulta.Name = "Consulta";
             this.Consulta.Size = new System.Drawing.Size(332, 86);
             this.Consulta.TabIndex = 2;
             // 
             // Boton
             // 
-            this.Boton.Location = new System.Drawing.Point(124, 190);
+            this.Boton.Location = new System.Drawing.Point(124, 200);
             this.Boton.Name = "Boton";
             this.Boton.Size = new System.Drawing.Size(113, 23);
             this.Boton.TabIndex = 3;
@@ -91,7 +91,7 @@ namespace Controles.Envios
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.LightSteelBlue;
-            this.ClientSize = new System.Drawing.Size(387, 246);
+            this.ClientSize = new System.Drawing.Size(387, 260);
             this.Controls.Add(this.groupBox1);
             this.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
