@@ -15,19 +15,9 @@ namespace Controles.Tests
         static string V(string sql) { return Funciones.Datos.ValorConsulta(sql); }
         static void Sql(string sql) { Funciones.Datos.EjecutaProceso(sql); }
 
-        internal static IEnumerable<Control> Todos(Control padre)
-        {
-            foreach (Control c in padre.Controls)
-            {
-                yield return c;
-                foreach (Control h in Todos(c))
-                    yield return h;
-            }
-        }
-
         internal static string Textos(Form f)
         {
-            return string.Join("|", Todos(f).Select(c => c is ListBox ? string.Join("|", ((ListBox)c).Items.Cast<object>()) : c.Text));
+            return string.Join("|", Prueba.Todos(f).Select(c => c is ListBox ? string.Join("|", ((ListBox)c).Items.Cast<object>()) : c.Text));
         }
 
         // Texto del aviso abierto (Notificador), que se cierra para la siguiente comprobación

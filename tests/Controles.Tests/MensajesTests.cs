@@ -25,7 +25,7 @@ namespace Controles.Tests
             Prueba.AlAbrirse(d =>
             {
                 visto = DatosTests.Textos(d);
-                foreach (TextBox caja in DatosTests.Todos(d).OfType<TextBox>())
+                foreach (TextBox caja in Prueba.Todos(d).OfType<TextBox>())
                     caja.Text = "Ana";
                 Prueba.Pulsar(d, boton);
             });

@@ -47,7 +47,7 @@ namespace Controles.Tests
             Todos(formulario).OfType<Button>().First(b => b.Text == texto).PerformClick();
         }
 
-        private static System.Collections.Generic.IEnumerable<Control> Todos(Control padre)
+        internal static System.Collections.Generic.IEnumerable<Control> Todos(Control padre)
         {
             foreach (Control c in padre.Controls)
             {
