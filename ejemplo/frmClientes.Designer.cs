@@ -27,7 +27,7 @@ namespace Ejemplo
             this.entradaAlta = new Controles.Entrada();
             this.entradaSaldo = new Controles.Entrada();
             this.entradaDetalleId = new Controles.Entrada();
-            this.entradaDetalleCliente = new Controles.Entrada();
+            this.consultaDetalleCliente = new Controles.EntradaConsulta();
             this.entradaDetalleFecha = new Controles.Entrada();
             this.entradaDetalleMotivo = new Controles.Entrada();
             this.consultaProvincia = new Controles.EntradaConsulta();
@@ -75,7 +75,7 @@ namespace Ejemplo
             this.tabPage2.Controls.Add(this.navegadorDetalle1);
             this.tabPage2.Controls.Add(this.navegadorVisitas);
             this.tabPage2.Controls.Add(this.entradaDetalleId);
-            this.tabPage2.Controls.Add(this.entradaDetalleCliente);
+            this.tabPage2.Controls.Add(this.consultaDetalleCliente);
             this.tabPage2.Controls.Add(this.entradaDetalleFecha);
             this.tabPage2.Controls.Add(this.entradaDetalleMotivo);
             this.tabPage2.Name = "tabPage2";
@@ -212,20 +212,22 @@ namespace Ejemplo
             this.entradaDetalleId.Size = new System.Drawing.Size(60, 36);
             this.entradaDetalleId.TabIndex = 0;
             // 
-            // entradaDetalleCliente
+            // consultaDetalleCliente
             // 
-            this.entradaDetalleCliente._Columna = "CLIENTE";
-            this.entradaDetalleCliente._Titulo = "CLIENTE";
-            this.entradaDetalleCliente._Tipo = Controles.Entrada.Tipo.DETALLE;
-            this.entradaDetalleCliente._TipoDato = Controles.Entrada.TipoDato.ENTERO;
-            this.entradaDetalleCliente._TablaVisible = true;
-            this.entradaDetalleCliente._EsClaveDetalle = true;
-            this.entradaDetalleCliente._Enabled = false;
-            this.entradaDetalleCliente.BackColor = System.Drawing.Color.LightSteelBlue;
-            this.entradaDetalleCliente.Location = new System.Drawing.Point(69, 230);
-            this.entradaDetalleCliente.Name = "entradaDetalleCliente";
-            this.entradaDetalleCliente.Size = new System.Drawing.Size(60, 36);
-            this.entradaDetalleCliente.TabIndex = 1;
+            this.consultaDetalleCliente._Columna = "CLIENTE";
+            this.consultaDetalleCliente._Consulta = "SELECT ID, NOMBRE FROM CLIENTES";
+            this.consultaDetalleCliente._NombreTablaLectura = "CLIENTES";
+            this.consultaDetalleCliente._ConectadoDatos = true;
+            this.consultaDetalleCliente._Numerico = true;
+            this.consultaDetalleCliente._TablaVisible = true;
+            this.consultaDetalleCliente._Tipo = Controles.EntradaConsulta.Tipo.DETALLE;
+            this.consultaDetalleCliente._EsClaveDetalle = true;
+            this.consultaDetalleCliente._IndiceBarraDetalle = 0;
+            this.consultaDetalleCliente._Titulo = "CLIENTE";
+            this.consultaDetalleCliente.Location = new System.Drawing.Point(69, 230);
+            this.consultaDetalleCliente.Name = "consultaDetalleCliente";
+            this.consultaDetalleCliente.Size = new System.Drawing.Size(250, 36);
+            this.consultaDetalleCliente.TabIndex = 1;
             // 
             // entradaDetalleFecha
             // 
@@ -236,7 +238,7 @@ namespace Ejemplo
             this.entradaDetalleFecha._TablaVisible = true;
             this.entradaDetalleFecha._MaxCaracteres = 10;
             this.entradaDetalleFecha.BackColor = System.Drawing.Color.LightSteelBlue;
-            this.entradaDetalleFecha.Location = new System.Drawing.Point(135, 230);
+            this.entradaDetalleFecha.Location = new System.Drawing.Point(325, 230);
             this.entradaDetalleFecha.Name = "entradaDetalleFecha";
             this.entradaDetalleFecha.Size = new System.Drawing.Size(90, 36);
             this.entradaDetalleFecha.TabIndex = 2;
@@ -250,9 +252,9 @@ namespace Ejemplo
             this.entradaDetalleMotivo._TablaVisible = true;
             this.entradaDetalleMotivo._MaxCaracteres = 100;
             this.entradaDetalleMotivo.BackColor = System.Drawing.Color.LightSteelBlue;
-            this.entradaDetalleMotivo.Location = new System.Drawing.Point(231, 230);
+            this.entradaDetalleMotivo.Location = new System.Drawing.Point(421, 230);
             this.entradaDetalleMotivo.Name = "entradaDetalleMotivo";
-            this.entradaDetalleMotivo.Size = new System.Drawing.Size(460, 36);
+            this.entradaDetalleMotivo.Size = new System.Drawing.Size(270, 36);
             this.entradaDetalleMotivo.TabIndex = 3;
             // 
             // consultaProvincia
@@ -329,6 +331,7 @@ namespace Ejemplo
         private Controles.TablaListado tablaListado1;
         private Controles.TablaListado tablaDetalle;
         private Controles.EntradaConsulta consultaProvincia;
+        private Controles.EntradaConsulta consultaDetalleCliente;
         private Controles.EntradaCheck checkActivo;
         private Controles.NavegadorDetalle navegadorDetalle1;
         private Controles.NavegadorDatos navegadorVisitas;
@@ -337,7 +340,6 @@ namespace Ejemplo
         private Controles.Entrada entradaAlta;
         private Controles.Entrada entradaSaldo;
         private Controles.Entrada entradaDetalleId;
-        private Controles.Entrada entradaDetalleCliente;
         private Controles.Entrada entradaDetalleFecha;
         private Controles.Entrada entradaDetalleMotivo;
     }

@@ -441,7 +441,7 @@ namespace Controles
 					}
 					else if (oEntrada._EsClaveDetalle==true)
 					{
-						// Its detail rows are deleted below; the lookup-input pass may overwrite it.
+						// Later overwritten by the lookup-input pass when detail rows exist.
 						valorDetalle=oEntrada._Columna;
 					}
 				}
@@ -474,9 +474,6 @@ namespace Controles
 				
 				if (encontrado==true)
 				{								
-					micomando.CommandText="DELETE FROM " + _NombreTablaDetalle + " WHERE " + valorDetalle + "=@" + columna;
-					if (valorDetalle!=Funciones.CadenaVacia() && valor!=Funciones.CadenaVacia())
-						micomando.ExecuteNonQuery();
 					foreach (Control c in RecorreFormulario())
 					{
 						EntradaConsulta oEntradaConsulta;

@@ -220,15 +220,17 @@ namespace Controles.Tests
             Assert.Equal("1|L11", f.idLinea._Valor + "|" + f.descripcion._Valor);
         }
 
-        [Fact]
-        public void PedidosBorrarMaestroEliminaSusLineas()
+        [Theory]
+        [InlineData("Sí", "2", "3", "2|L21")]
+        [InlineData("No", "1,2", "1,2,3", "1|L11")]
+        public void PedidosBorrarMaestroEliminaSusLineas(string respuesta, string pedidos, string lineas, string actual)
         {
             frmPedidos f = Pedidos();
-            Prueba.AlAbrirse(d => Prueba.Pulsar(d, "Sí"));
+            Prueba.AlAbrirse(d => Prueba.Pulsar(d, respuesta));
             f.navegadorDatos1.tlsBorrar.PerformClick();
-            Assert.Equal("2", V("SELECT group_concat(ID) FROM PEDIDOS"));
-            Assert.Equal("3", V("SELECT group_concat(ID) FROM LINEAS"));
-            Assert.Equal("2|L21", f.id._Valor + "|" + f.descripcion._Valor);
+            Assert.Equal(pedidos, V("SELECT group_concat(ID) FROM PEDIDOS"));
+            Assert.Equal(lineas, V("SELECT group_concat(ID) FROM LINEAS"));
+            Assert.Equal(actual, f.id._Valor + "|" + f.descripcion._Valor);
             Assert.Equal("0", V("SELECT COUNT(*) FROM ERRORES"));
         }
 

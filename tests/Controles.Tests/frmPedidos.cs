@@ -5,7 +5,7 @@ namespace Controles.Tests
 {
     /// <summary>
     /// Pantalla anfitriona de pruebas, montada como la monta un programa: maestro PEDIDOS y detalle LINEAS
-    /// (enlazado por PEDIDO), con su navegador, el navegador del detalle y la barra de detalle
+    /// (enlazado por PEDIDO, una consulta del detalle), con su navegador, el navegador del detalle y la barra de detalle
     /// </summary>
     public class frmPedidos : Form
     {
@@ -16,7 +16,8 @@ namespace Controles.Tests
         public Solapa solapa1 = new Solapa();
         public TablaListado tablaPedidos = new TablaListado { AllowUserToAddRows = false, ReadOnly = true };
         public TablaListado tablaLineas = new TablaListado { AllowUserToAddRows = false, ReadOnly = true };
-        public Entrada id, nombre, fecha, precio, unidades, bloqueo, idLinea, pedido, descripcion, importe;
+        public Entrada id, nombre, fecha, precio, unidades, bloqueo, idLinea, descripcion, importe;
+        public EntradaConsulta pedido;
 
         public static Tabla[] Tablas()
         {
@@ -49,8 +50,10 @@ namespace Controles.Tests
             bloqueo._TextoBloqueo = "Pedido cerrado";
             idLinea = Nueva(tabPage2, 0, "ID", Entrada.TipoDato.ENTERO, Entrada.Tipo.DETALLE);
             idLinea._CampoClave = true;
-            pedido = Nueva(tabPage2, 1, "PEDIDO", Entrada.TipoDato.ENTERO, Entrada.Tipo.DETALLE);
-            pedido._EsClaveDetalle = true;
+            pedido = new EntradaConsulta { _Columna = "PEDIDO", _Titulo = "PEDIDO", _Consulta = "SELECT ID, NOMBRE FROM PEDIDOS", _NombreTablaLectura = "PEDIDOS",
+                _ConectadoDatos = true, _Numerico = true, _TablaVisible = true, _Tipo = EntradaConsulta.Tipo.DETALLE, _EsClaveDetalle = true, TabIndex = 1 };
+            pedido.SetBounds(100, 400, 95, 36);
+            tabPage2.Controls.Add(pedido);
             descripcion = Nueva(tabPage2, 2, "DESCRIPCION", Entrada.TipoDato.TEXTO, Entrada.Tipo.DETALLE);
             importe = Nueva(tabPage2, 3, "IMPORTE", Entrada.TipoDato.MONEDA, Entrada.Tipo.DETALLE);
             importe._Decimales = 2;
