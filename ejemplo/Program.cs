@@ -29,7 +29,7 @@ namespace Ejemplo
             };
             VariablesGlobales.Listados = new List<oListado>
             {
-                new oListado(1, "LISTADO DE CLIENTES", "Controles_Objetos_oGenerico", "rptListadoGenerico")
+                new oListado(1, "LISTADO DE CLIENTES", "EJEMP_Objetos_oGenerico", "rptListadoGenerico")
             };
 
             Funciones.Aplicacion.ArrancaSistema(false, true);

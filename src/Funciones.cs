@@ -1147,7 +1147,7 @@ namespace Controles
                 string minxkm = CadenaVacia();
                 double minkmcalculo = 0;
                 int tsegundos = (horas * 3600) + (minutos * 60) + segundos;
-                minkmcalculo = Convert.ToDouble(tsegundos) / 60 / distancia;
+                minkmcalculo = Math.Round(Convert.ToDouble(tsegundos) / distancia) / 60;
 
                 double nminkm = Math.Truncate(minkmcalculo);
                 double nsegkm = Math.Round((minkmcalculo - nminkm) * 60);
@@ -2872,6 +2872,7 @@ namespace Controles
                         }
 
                     }
+                    Funciones.Pantalla.MuestraMensajeLista("Registro de operaciones", lista.ConvertAll(r => Concatenar(Fechas.FechaDeSqlite(r.Fecha), " ", r.Hora, " ", r.Usuario, " ", r.Tabla, " ", r.Operacion)));
                 }
             }
 
@@ -3734,7 +3735,7 @@ namespace Controles
                         if (Archivos.ExisteArchivo(Reporte)) 
                         {
                             mostrado = true;
-                            frx.Carga(lista, "Controles_Objetos_oGenerico", Reporte, Titulo, new Dictionary<string, string>());
+                            frx.Carga(lista, VariablesGlobales.AbreviaturaAplicacion + "_Objetos_oGenerico", Reporte, Titulo, new Dictionary<string, string>());
                             frx.ShowDialog();
                         }
                         if (!mostrado) 

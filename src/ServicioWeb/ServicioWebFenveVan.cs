@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 
@@ -49,11 +48,10 @@ namespace Controles.ServicioWeb
             this.Invoke("InsertaUsos", new object[] { mail, usos, version, aplicacion, numeroRegistros, sistemaOperativo });
         }
 
-        public event AsyncCompletedEventHandler InsertaUsosCompleted;
-
+        // InvokeAsync llama siempre a su retorno: las llamadas asíncronas pasan uno vacío.
         public void InsertaUsosAsync(string mail, int usos, string version, int aplicacion, int numeroRegistros, string sistemaOperativo)
         {
-            this.InvokeAsync("InsertaUsos", new object[] { mail, usos, version, aplicacion, numeroRegistros, sistemaOperativo }, Completado(() => InsertaUsosCompleted), null);
+            this.InvokeAsync("InsertaUsos", new object[] { mail, usos, version, aplicacion, numeroRegistros, sistemaOperativo }, delegate { }, null);
         }
 
         [SoapDocumentMethod(EspacioNombres + "InsertaReceta", RequestNamespace = EspacioNombres, ResponseNamespace = EspacioNombres)]
@@ -62,11 +60,9 @@ namespace Controles.ServicioWeb
             this.Invoke("InsertaReceta", new object[] { descripcion, autor, codigoInterno, imagen });
         }
 
-        public event AsyncCompletedEventHandler InsertaRecetaCompleted;
-
         public void InsertaRecetaAsync(string descripcion, string autor, int codigoInterno, byte[] imagen)
         {
-            this.InvokeAsync("InsertaReceta", new object[] { descripcion, autor, codigoInterno, imagen }, Completado(() => InsertaRecetaCompleted), null);
+            this.InvokeAsync("InsertaReceta", new object[] { descripcion, autor, codigoInterno, imagen }, delegate { }, null);
         }
 
         [SoapDocumentMethod(EspacioNombres + "EnviarCorreo", RequestNamespace = EspacioNombres, ResponseNamespace = EspacioNombres)]
@@ -75,28 +71,15 @@ namespace Controles.ServicioWeb
             this.Invoke("EnviarCorreo", new object[] { para, asunto, cuerpo });
         }
 
-        public event AsyncCompletedEventHandler EnviarCorreoCompleted;
-
         public void EnviarCorreoAsync(string para, string asunto, string cuerpo)
         {
-            this.InvokeAsync("EnviarCorreo", new object[] { para, asunto, cuerpo }, Completado(() => EnviarCorreoCompleted), null);
+            this.InvokeAsync("EnviarCorreo", new object[] { para, asunto, cuerpo }, delegate { }, null);
         }
 
         [SoapDocumentMethod(EspacioNombres + "EnviarBaseDatos", RequestNamespace = EspacioNombres, ResponseNamespace = EspacioNombres)]
         public void EnviarBaseDatos(string nombreAplicacion, string mail, string comentario, string nombreFichero, byte[] fichero)
         {
             this.Invoke("EnviarBaseDatos", new object[] { nombreAplicacion, mail, comentario, nombreFichero, fichero });
-        }
-
-        private System.Threading.SendOrPostCallback Completado(Func<AsyncCompletedEventHandler> evento)
-        {
-            return delegate (object arg)
-            {
-                InvokeCompletedEventArgs e = (InvokeCompletedEventArgs)arg;
-                AsyncCompletedEventHandler manejador = evento();
-                if (manejador != null)
-                    manejador(this, new AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
-            };
         }
     }
 }

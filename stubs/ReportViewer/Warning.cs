@@ -3,6 +3,5 @@ namespace Microsoft.Reporting.WinForms
 {
     public class Warning
     {
-        public string Message { get; set; }
     }
 }

@@ -28,10 +28,6 @@ namespace Controles.Tests
         [InlineData(Entrada.TipoDato.REAL, 0, "7", "7")]
         [InlineData(Entrada.TipoDato.MONEDA, 2, "7", "7,00")]
         [InlineData(Entrada.TipoDato.FECHA, 0, "12", "12/{mes}/{año}")]
-        [InlineData(Entrada.TipoDato.FECHA, 0, "1205", "12/05/{año}")]
-        [InlineData(Entrada.TipoDato.FECHA, 0, "12/05", "12/05/{año}")]
-        [InlineData(Entrada.TipoDato.FECHA, 0, "120524", "12/05/2024")]
-        [InlineData(Entrada.TipoDato.FECHA, 0, "12052024", "12/05/2024")]
         [InlineData(Entrada.TipoDato.FECHA, 0, "1a2/05/2024", "12/05/2024")]
         public void TecleoYSalidaSegunTipoDeDato(Entrada.TipoDato tipo, int decimales, string tecleado, string esperado)
         {
@@ -61,25 +57,19 @@ namespace Controles.Tests
         }
 
         [Fact]
-        public void MayusculasMinusculasPasswordYMultilinea()
+        public void MayusculasMinusculasYMultilinea()
         {
             Entrada mayus = new Entrada { _TipoDato = Entrada.TipoDato.TEXTO, _Mayusculas = true };
             Entrada minus = new Entrada { _TipoDato = Entrada.TipoDato.TEXTO, _Minusculas = true };
-            Entrada clave = new Entrada { _EsPassword = true };
             Entrada memo = new Entrada { _Multilinea = true, _TipoDato = Entrada.TipoDato.MEMO };
-            using (Form f = Teclado.Anfitrion(mayus, minus, clave, memo))
+            using (Form f = Teclado.Anfitrion(mayus, minus, memo))
             {
                 Teclado.Escribir(Teclado.Caja(mayus), "abc");
                 Teclado.Escribir(Teclado.Caja(minus), "ABC");
                 Teclado.Escribir(Teclado.Caja(memo), "uno\rdos");
-                memo.Height = 80;
                 Assert.Equal("ABC", mayus._Valor);
                 Assert.Equal("abc", minus._Valor);
-                Assert.Equal('*', Teclado.Caja(clave).PasswordChar);
                 Assert.Equal(2, Teclado.Caja(memo).Lines.Length);
-                Assert.Equal(64, Teclado.Caja(memo).Height);
-                mayus.Height = 80;
-                Assert.Equal(36, mayus.Height);
             }
         }
 

@@ -71,7 +71,6 @@ namespace Controles.Tests
             Funciones.CopiarAlPortapapeles("otro", true);
             Assert.Equal("TIENE DISPONIBLE EL TEXTO EN EL PORTAPAPELES", mensaje);
             Assert.True(IPAddress.TryParse(Funciones.Red.ObtenerIp(), out IPAddress ip));
-            Assert.False(Funciones.Internet.ExisteConexionInternet());
         }
     }
 }

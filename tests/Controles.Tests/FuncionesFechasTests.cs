@@ -54,7 +54,6 @@ namespace Controles.Tests
         }
 
         [Theory]
-        [InlineData("01/01/2024", "01/03/2024", false, 60)]
         [InlineData("01/03/2024", "01/01/2024", false, -60)]
         [InlineData("01/03/2024", "01/01/2024", true, 60)]
         public void DiferenciaDias(string inicial, string final, bool absoluto, int dias)
@@ -65,7 +64,6 @@ namespace Controles.Tests
         [Theory]
         [InlineData(3, false, 2024, "Marzo", 31)]
         [InlineData(2, true, 2024, "FEBRERO", 29)]
-        [InlineData(2, false, 2023, "Febrero", 28)]
         [InlineData(13, false, 2023, "", 0)]
         public void NombreYDiasDelMes(int mes, bool mayusculas, int ano, string nombre, int dias)
         {

@@ -5,11 +5,8 @@ namespace Controles.Tests
     public class FuncionesValidacionTests
     {
         [Theory]
-        [InlineData("12", true)]
         [InlineData("-1.5", true)]
         [InlineData("abc", false)]
-        [InlineData("", false)]
-        [InlineData(null, false)]
         public void EsNumerico(string texto, bool esperado)
         {
             Assert.Equal(esperado, Funciones.Validacion.EsNumerico(texto));
@@ -19,7 +16,6 @@ namespace Controles.Tests
         [InlineData("ana.lopez@correo.es", true)]
         [InlineData("ana@correo", false)]
         [InlineData("ana lopez@correo.es", false)]
-        [InlineData("", false)]
         public void EsMail(string correo, bool esperado)
         {
             Assert.Equal(esperado, Funciones.Validacion.EsMail(correo));

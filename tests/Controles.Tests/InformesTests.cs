@@ -29,27 +29,28 @@ namespace Controles.Tests
         };
 
         /// <summary>
-        /// Base de datos nueva y los listados del programa: el 1 con el listado genérico de la librería, el 2 sin su .rdlc
+        /// Base de datos nueva y los listados del programa: el 1 con el listado genérico del programa, el 2 sin su .rdlc
         /// </summary>
         private static void Preparar(params Tabla[] tablasHost)
         {
             Prueba.BaseDatosNueva(tablasHost);
             VariablesGlobales.Listados = new List<oListado>
             {
-                new oListado(1, "LISTADO DE PROVINCIAS", "Controles_Objetos_oGenerico", "rptListadoGenerico"),
-                new oListado(2, "LISTADO SIN ARCHIVO", "Controles_Objetos_oGenerico", "rptNoExiste")
+                new oListado(1, "LISTADO DE PROVINCIAS", "PRUEB_Objetos_oGenerico", "rptListadoGenerico"),
+                new oListado(2, "LISTADO SIN ARCHIVO", "PRUEB_Objetos_oGenerico", "rptNoExiste")
             };
         }
 
         /// <summary>
-        /// Abre el visor con la acción dada y devuelve lo que muestra (título de la ventana y página)
+        /// Abre el visor con la acción dada y devuelve lo que muestra (título de la ventana y página) y el nombre de su fuente de datos
         /// </summary>
         private static string[] Visor(Action abrir)
         {
             string[] visto = null;
             Prueba.AlAbrirse(f =>
             {
-                visto = new[] { f.Text, f.Controls.OfType<ReportViewer>().Single().Controls[0].Text };
+                ReportViewer visor = f.Controls.OfType<ReportViewer>().Single();
+                visto = new[] { f.Text, visor.Controls[0].Text, visor.LocalReport.DataSources[0].Name };
                 f.Close();
             });
             abrir();
@@ -97,6 +98,7 @@ namespace Controles.Tests
             string[] visto = Visor(() => Funciones.Informes.AbreInformeMSGenerico("PROVINCIAS", "PROVINCIAS"));
 
             Assert.Equal("PROVINCIAS", visto[0]);
+            Assert.Equal("PRUEB_Objetos_oGenerico", visto[2]);
             Assert.Contains("Parametro_Titulo: PROVINCIAS", visto[1]);
             Assert.Contains("Id\tNombre\r\n1\tALAVA\r\n2\tALBACETE", visto[1]);
         }

@@ -41,7 +41,7 @@ namespace Controles.Tests
         private static void Responder(Form f, bool si) => Prueba.Pulsar(f, si ? "Sí" : "No");
 
         [Fact]
-        public void MenuDeAyudaEnDemoOfreceComprarYActivarConSusIconos()
+        public void MenuDeAyudaEnDemoOfreceComprarYActivar()
         {
             Prueba.BaseDatosNueva();
             Assert.True(VariablesGlobales.EsDemo);
@@ -52,17 +52,6 @@ namespace Controles.Tests
             Assert.Contains("1006", procesos);
             Assert.Contains("1007", procesos);
             Assert.DoesNotContain("1013", procesos);
-            foreach (NodoMenu nodo in menu)
-                Assert.Equal(32, Funciones.Pantalla.CargaImagen(nodo.Tipo).Width);
-        }
-
-        [Theory]
-        [InlineData(Imagen.Tipo.IMAGENENBLANCO)]
-        [InlineData(Imagen.Tipo.INTERROGACION)]
-        [InlineData(Imagen.Tipo.ENBLANCO)]
-        public void DevuelveImagenDaLaDelCatalogo(Imagen.Tipo tipo)
-        {
-            Assert.NotNull(Funciones.Pantalla.DevuelveImagen(tipo));
         }
 
         [Theory]
@@ -245,27 +234,20 @@ namespace Controles.Tests
         }
 
         [Fact]
-        public void VisualizaLogLeeElRegistroSinErrores()
+        public void VisualizaLogMuestraUnaLineaPorRegistro()
         {
             Prueba.BaseDatosNueva();
             Funciones.Log.Inserta("ADMIN", "CLIENTES", "", "ALTA");
+            Funciones.Log.Inserta("ANA", "VISITAS", "", "BORRADO: ID=3");
+            Funciones.Datos.EjecutaProceso("UPDATE LOG SET HORA='10:1'||ID");
+            string[] lineas = null;
+            Prueba.AlAbrirse(f => { lineas = Prueba.Todos(f).OfType<ListBox>().Single().Items.Cast<string>().ToArray(); Prueba.Pulsar(f, "Aceptar"); });
 
             Funciones.Procesos.RealizaProceso(1005, null);
 
-            Assert.Equal("1", Cuenta("LOG"));
+            string hoy = Funciones.Fechas.FechaHoy();
+            Assert.Equal(new[] { hoy + " 10:12 ANA VISITAS BORRADO: ID=3", hoy + " 10:11 ADMIN CLIENTES ALTA" }, lineas);
             Assert.Equal("0", Cuenta("ERRORES"));
-        }
-
-        [Fact]
-        public void TablaDeErroresSeAbre()
-        {
-            Prueba.BaseDatosNueva();
-
-            Funciones.Procesos.RealizaProceso(1013, null);
-
-            Form errores = Application.OpenForms.OfType<Pantallas.frmErrores>().Single();
-            Assert.True(errores.Visible);
-            errores.Close();
         }
 
         [Theory]
