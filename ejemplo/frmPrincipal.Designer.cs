@@ -22,6 +22,7 @@ namespace Ejemplo
             this.menuClientes = new System.Windows.Forms.ToolStripMenuItem();
             this.menuUsuarios = new System.Windows.Forms.ToolStripMenuItem();
             this.menuRecomendar = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuRegistro = new System.Windows.Forms.ToolStripMenuItem();
             this.menuListados = new System.Windows.Forms.ToolStripMenuItem();
             this.menuListadoClientes = new System.Windows.Forms.ToolStripMenuItem();
             this.menuListadoProvincias = new System.Windows.Forms.ToolStripMenuItem();
@@ -43,7 +44,8 @@ namespace Ejemplo
             this.menuDatos.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.menuClientes,
             this.menuUsuarios,
-            this.menuRecomendar});
+            this.menuRecomendar,
+            this.menuRegistro});
             this.menuDatos.Name = "menuDatos";
             this.menuDatos.Text = "DATOS";
             // 
@@ -64,6 +66,12 @@ namespace Ejemplo
             this.menuRecomendar.Name = "menuRecomendar";
             this.menuRecomendar.Text = "RECOMENDAR A UN AMIGO";
             this.menuRecomendar.Click += new System.EventHandler(this.menuRecomendar_Click);
+            // 
+            // menuRegistro
+            // 
+            this.menuRegistro.Name = "menuRegistro";
+            this.menuRegistro.Text = "REGISTRO DE OPERACIONES";
+            this.menuRegistro.Click += new System.EventHandler(this.menuRegistro_Click);
             // 
             // menuListados
             // 
@@ -109,6 +117,7 @@ namespace Ejemplo
         private System.Windows.Forms.ToolStripMenuItem menuClientes;
         private System.Windows.Forms.ToolStripMenuItem menuUsuarios;
         private System.Windows.Forms.ToolStripMenuItem menuRecomendar;
+        private System.Windows.Forms.ToolStripMenuItem menuRegistro;
         private System.Windows.Forms.ToolStripMenuItem menuListados;
         private System.Windows.Forms.ToolStripMenuItem menuListadoClientes;
         private System.Windows.Forms.ToolStripMenuItem menuListadoProvincias;

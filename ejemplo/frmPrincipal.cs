@@ -7,7 +7,7 @@ using Controles.Objetos;
 namespace Ejemplo
 {
     /// <summary>
-    /// Ventana principal (MDI): la pantalla de datos del programa, los usuarios, un listado y el menú de ayuda de la librería
+    /// Ventana principal (MDI): la pantalla de datos del programa, los usuarios, el registro de operaciones, los listados y el menú de ayuda de la librería
     /// </summary>
     public partial class frmPrincipal : Form
     {
@@ -59,6 +59,11 @@ namespace Ejemplo
         private void menuRecomendar_Click(object sender, EventArgs e)
         {
             new Controles.Envios.frmRecomendarAmigo { MdiParent = this }.Show();
+        }
+
+        private void menuRegistro_Click(object sender, EventArgs e)
+        {
+            Funciones.Procesos.RealizaProceso(1005, this);
         }
 
         private void menuListadoProvincias_Click(object sender, EventArgs e)
