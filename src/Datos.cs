@@ -456,48 +456,54 @@ namespace Controles
 			if (valida==Funciones.CadenaVacia())
 			{
 		      	conexion.Open();
+				try
+				{
 			
-				// LOG
-				if (VariablesGlobales.GuardarLog)
-					Funciones.Log.Inserta(_Usuario,_NombreTabla,Funciones.Red.ObtenerIp(),"BORRADO: ID="+valor);
+					// LOG
+					if (VariablesGlobales.GuardarLog)
+						Funciones.Log.Inserta(_Usuario,_NombreTabla,Funciones.Red.ObtenerIp(),"BORRADO: ID="+valor);
 				
-				SQLiteConnection cn=conexion;
-				// The table and column names are concatenated into the SQL text. Only the key
-				// value travels as a parameter, named after the key column.
-				SQLiteCommand micomando = new SQLiteCommand("DELETE FROM " + _NombreTabla + " WHERE " + columna + " =@" + columna,cn);
+					SQLiteConnection cn=conexion;
+					// The table and column names are concatenated into the SQL text. Only the key
+					// value travels as a parameter, named after the key column.
+					SQLiteCommand micomando = new SQLiteCommand("DELETE FROM " + _NombreTabla + " WHERE " + columna + " =@" + columna,cn);
 
-				SQLiteParameter parametro = new SQLiteParameter();
-				parametro.ParameterName = columna;
-				parametro.Value = valor;
-				micomando.Parameters.Add(parametro);
-				micomando.ExecuteNonQuery();
+					SQLiteParameter parametro = new SQLiteParameter();
+					parametro.ParameterName = columna;
+					parametro.Value = valor;
+					micomando.Parameters.Add(parametro);
+					micomando.ExecuteNonQuery();
 				
-				if (encontrado==true)
-				{								
-					foreach (Control c in RecorreFormulario())
-					{
-						EntradaConsulta oEntradaConsulta;
-						if (c.GetType() == typeof(EntradaConsulta) )
+					if (encontrado==true)
+					{								
+						foreach (Control c in RecorreFormulario())
 						{
-							oEntradaConsulta=(EntradaConsulta)c;
-							
-							if (oEntradaConsulta._Tipo==EntradaConsulta.Tipo.DETALLE && oEntradaConsulta._EsClaveDetalle==true)
+							EntradaConsulta oEntradaConsulta;
+							if (c.GetType() == typeof(EntradaConsulta) )
 							{
-								valorDetalle=oEntradaConsulta._Columna;
-								// The same command is reused, so its parameter named after the
-								// master key column still carries the master key value. Each
-								// detail table is matched on its detail key column against that
-								// value.
-								micomando.CommandText="DELETE FROM " + DevuelveNombreTablaDetalle(oEntradaConsulta._IndiceBarraDetalle) + " WHERE " + valorDetalle +  "=@"+ columna;
-								// With an empty master key, no detail delete runs.
-								if (valor!=Funciones.CadenaVacia())
-									micomando.ExecuteNonQuery();
+								oEntradaConsulta=(EntradaConsulta)c;
+							
+								if (oEntradaConsulta._Tipo==EntradaConsulta.Tipo.DETALLE && oEntradaConsulta._EsClaveDetalle==true)
+								{
+									valorDetalle=oEntradaConsulta._Columna;
+									// The same command is reused, so its parameter named after the
+									// master key column still carries the master key value. Each
+									// detail table is matched on its detail key column against that
+									// value.
+									micomando.CommandText="DELETE FROM " + DevuelveNombreTablaDetalle(oEntradaConsulta._IndiceBarraDetalle) + " WHERE " + valorDetalle +  "=@"+ columna;
+									// With an empty master key, no detail delete runs.
+									if (valor!=Funciones.CadenaVacia())
+										micomando.ExecuteNonQuery();
+								}
 							}
 						}
 					}
-				}
 				
-				conexion.Close();
+				}
+				finally
+				{
+					conexion.Close();
+				}
 				Notificador notificador = new Notificador();
 			    notificador._Mostrar("FenveVan.com", "Registro eliminado");
 				// A full reload rebuilds the binding sources, so the positions below are set on
@@ -593,23 +599,29 @@ namespace Controles
 			if (valida==Funciones.CadenaVacia())
 			{
 		      	conexion.Open();
+				try
+				{
 
-				// LOG
-				if (VariablesGlobales.GuardarLog)
-					Funciones.Log.Inserta(_Usuario, DevuelveNombreTablaDetalle(Indice) , Funciones.Red.ObtenerIp(),"BORRADO: ID="+valor);				
+					// LOG
+					if (VariablesGlobales.GuardarLog)
+						Funciones.Log.Inserta(_Usuario, DevuelveNombreTablaDetalle(Indice) , Funciones.Red.ObtenerIp(),"BORRADO: ID="+valor);				
 				
 				
-				SQLiteConnection cn=conexion;
-				// The table and column names are concatenated into the SQL text. Only the key
-				// value is passed as a parameter.
-				SQLiteCommand micomando = new SQLiteCommand("DELETE FROM " + DevuelveNombreTablaDetalle(Indice) + " WHERE " + columna + " =@" + columna,cn);
+					SQLiteConnection cn=conexion;
+					// The table and column names are concatenated into the SQL text. Only the key
+					// value is passed as a parameter.
+					SQLiteCommand micomando = new SQLiteCommand("DELETE FROM " + DevuelveNombreTablaDetalle(Indice) + " WHERE " + columna + " =@" + columna,cn);
 
-				SQLiteParameter parametro = new SQLiteParameter();
-				parametro.ParameterName = columna;
-				parametro.Value=valor;
-				micomando.Parameters.Add(parametro);
-				micomando.ExecuteNonQuery();
-				conexion.Close();
+					SQLiteParameter parametro = new SQLiteParameter();
+					parametro.ParameterName = columna;
+					parametro.Value=valor;
+					micomando.Parameters.Add(parametro);
+					micomando.ExecuteNonQuery();
+				}
+				finally
+				{
+					conexion.Close();
+				}
 				Notificador notificador = new Notificador();
 			    notificador._Mostrar("FenveVan.com", "Registro eliminado");
 				_cargadatos();
@@ -647,7 +659,7 @@ namespace Controles
 			
 		/// <summary>
 		/// Saves the master record as an UPDATE, inserting the bare ID row first if needed. Returns
-		/// false when a required field is empty or the record is locked.
+		/// false when a required field is empty, the record is locked or no row was updated.
 		/// </summary>
 		public bool _Actualizar()
 		{
@@ -717,9 +729,10 @@ namespace Controles
 
 										if (oEntrada._CampoClave==true)
 										{
-											// An empty key is saved as "1".
+											// An empty key takes the next free ID, so the save adds a record
+											// instead of overwriting another one.
 											if (oEntrada._Valor==Funciones.CadenaVacia())
-									        		oEntrada._Valor="1";
+									        		oEntrada._Valor=_ultimo();
 											columnaPrimeraBD=oEntrada._Columna;
 											valorClave=oEntrada._Valor;
 										}
@@ -829,96 +842,101 @@ namespace Controles
 				cad=cad.Substring(0,cad.Length-1);
 				
 		      	conexion.Open();
+				try
+				{
 		      			      			
-				// LOG
-				if (VariablesGlobales.GuardarLog)
-					Funciones.Log.Inserta(_Usuario, _NombreTabla, Funciones.Red.ObtenerIp(), "MODIFICACION: ID="+valorClave);				
+					// LOG
+					if (VariablesGlobales.GuardarLog)
+						Funciones.Log.Inserta(_Usuario, _NombreTabla, Funciones.Red.ObtenerIp(), "MODIFICACION: ID="+valorClave);				
 				
-				string consulta=null;
-				// The key value is always passed as @ID, whatever the key column is called.
-				consulta="UPDATE "+ _NombreTabla + " SET " + cad + " WHERE " + columnaPrimeraBD + " =@ID";
-				// This must run before the UPDATE, or an unsaved new ID would match no row.
-				_InsertaClavePrevia(_NombreTabla, valorClave);
-				SQLiteConnection cn=conexion;
-				SQLiteCommand micomando = new SQLiteCommand(consulta,cn);
+					string consulta=null;
+					// The key value is always passed as @ID, whatever the key column is called.
+					consulta="UPDATE "+ _NombreTabla + " SET " + cad + " WHERE " + columnaPrimeraBD + " =@ID";
+					// This must run before the UPDATE, or an unsaved new ID would match no row.
+					_InsertaClavePrevia(_NombreTabla, valorClave);
+					SQLiteConnection cn=conexion;
+					SQLiteCommand micomando = new SQLiteCommand(consulta,cn);
 				
-				// Proceso de los parámetros
-				SQLiteParameter parametro = new SQLiteParameter();
-				// Parameter names omit "@". The provider matches them to the @name placeholders.
-				parametro.ParameterName = "ID";
-				parametro.Value = valorClave;
-				micomando.Parameters.Add(parametro);
+					// Proceso de los parámetros
+					SQLiteParameter parametro = new SQLiteParameter();
+					// Parameter names omit "@". The provider matches them to the @name placeholders.
+					parametro.ParameterName = "ID";
+					parametro.Value = valorClave;
+					micomando.Parameters.Add(parametro);
 				
-				for(a=0;a<=indice-1;a++) 
-		      	{
-					SQLiteParameter parametro1 = new SQLiteParameter();
-					parametro1.ParameterName = Campos[a];
+					for(a=0;a<=indice-1;a++) 
+			      	{
+						SQLiteParameter parametro1 = new SQLiteParameter();
+						parametro1.ParameterName = Campos[a];
 
-					if ((Tipos[a]=="R") || (Tipos[a]=="F") || (Tipos[a]=="E"))
-					{
-						if (Tipos[a]=="R")
+						if ((Tipos[a]=="R") || (Tipos[a]=="F") || (Tipos[a]=="E"))
 						{
-							parametro1.DbType=DbType.Double;
-							if (Valores[a]==Funciones.CadenaVacia())
+							if (Tipos[a]=="R")
 							{
-								parametro1.Value = System.Convert.DBNull;
+								parametro1.DbType=DbType.Double;
+								if (Valores[a]==Funciones.CadenaVacia())
+								{
+									parametro1.Value = System.Convert.DBNull;
+								}
+								else
+								{
+									parametro1.Value = Convert.ToDouble(Valores[a].Replace(".",","));
+								}
 							}
-							else
-							{
-								parametro1.Value = Convert.ToDouble(Valores[a].Replace(".",","));
-							}
-						}
 						
-						if (Tipos[a]=="F")
-						{
-							if (Valores[a]==Funciones.CadenaVacia())
+							if (Tipos[a]=="F")
 							{
-								parametro1.Value=System.Convert.DBNull;
+								if (Valores[a]==Funciones.CadenaVacia())
+								{
+									parametro1.Value=System.Convert.DBNull;
+								}
+								else
+								{
+									string fecha=Valores[a];
+									// Rebuilds day/month/year text in year-month-day order. Characters
+									// 0-1 are the day, 3-4 the month and 6-9 the year, so the input
+									// must have at least 10 characters in that layout.
+									string fechafinal=fecha.Substring(6,4) + "-" + fecha.Substring(3,2) + "-" + fecha.Substring(0,2);
+									parametro1.Value=fechafinal;
+								}
 							}
-							else
-							{
-								string fecha=Valores[a];
-								// Rebuilds day/month/year text in year-month-day order. Characters
-								// 0-1 are the day, 3-4 the month and 6-9 the year, so the input
-								// must have at least 10 characters in that layout.
-								string fechafinal=fecha.Substring(6,4) + "-" + fecha.Substring(3,2) + "-" + fecha.Substring(0,2);
-								parametro1.Value=fechafinal;
-							}
-						}
 						
-						if (Tipos[a]=="E")
-						{
-							parametro1.DbType=DbType.Int64;
+							if (Tipos[a]=="E")
+							{
+								parametro1.DbType=DbType.Int64;
 							
-							if (Valores[a]==Funciones.CadenaVacia())
-							{
-								parametro1.Value=System.Convert.DBNull;
-							}
-							else
-							{
-								parametro1.Value=Valores[a];
-							}							
+								if (Valores[a]==Funciones.CadenaVacia())
+								{
+									parametro1.Value=System.Convert.DBNull;
+								}
+								else
+								{
+									parametro1.Value=Valores[a];
+								}							
 
-						}							
-					}
-					else
-					{
-						parametro1.Value = Valores[a];
-					}
+							}							
+						}
+						else
+						{
+							parametro1.Value = Valores[a];
+						}
 					      
-					micomando.Parameters.Add(parametro1);
-		     	}
+						micomando.Parameters.Add(parametro1);
+			     	}
 				
-				micomando.ExecuteNonQuery();
+					// With no row updated (the bare key row could not be inserted) nothing was saved.
+					resultado=micomando.ExecuteNonQuery()>0;
 				
-				resultado=true;
-				
-				conexion.Close();
-				Notificador notificador = new Notificador();
-			    notificador._Mostrar("FenveVan.com", "Registro actualizado");
+				}
+				finally
+				{
+					conexion.Close();
+				}
 			    
 				if (resultado)
 				{
+					Notificador notificador = new Notificador();
+				    notificador._Mostrar("FenveVan.com", "Registro actualizado");
 					// Reloads with the saved sort, then returns to the same row index. The row
 					// index is not an ID.
 					_cargadatos(tempOrden);
@@ -1089,101 +1107,107 @@ namespace Controles
 				// Realiza la modificación
 				
 	      		conexion.Open();
+				try
+				{
 	      		
-				// LOG
-				if (VariablesGlobales.GuardarLog)
-					Funciones.Log.Inserta(_Usuario, DevuelveNombreTablaDetalle(Indice), Funciones.Red.ObtenerIp(), "MODIFICACION: ID="+valorClave);				
+					// LOG
+					if (VariablesGlobales.GuardarLog)
+						Funciones.Log.Inserta(_Usuario, DevuelveNombreTablaDetalle(Indice), Funciones.Red.ObtenerIp(), "MODIFICACION: ID="+valorClave);				
 
 				
 				
-				string cad=Funciones.CadenaVacia();
-				for(int a=0;a<=indice-1;a++) 
-		      	{
-					bool correcto=true;
+					string cad=Funciones.CadenaVacia();
+					for(int a=0;a<=indice-1;a++) 
+			      	{
+						bool correcto=true;
 			      	
-			      	if (correcto==true)
-			      		cad+=Convert.ToString(Campos[a])+"=@"+Campos[a] + ",";
-		     	}
-				cad=cad.Substring(0,cad.Length-1);
+				      	if (correcto==true)
+				      		cad+=Convert.ToString(Campos[a])+"=@"+Campos[a] + ",";
+			     	}
+					cad=cad.Substring(0,cad.Length-1);
 
 				
-				// A second log entry is written here, this time under the master table name.
-				if (VariablesGlobales.GuardarLog)
-					Funciones.Log.Inserta(_Usuario, _NombreTabla, Funciones.Red.ObtenerIp(), "MODIFICACION"+": ID="+valorClave);				
+					// A second log entry is written here, this time under the master table name.
+					if (VariablesGlobales.GuardarLog)
+						Funciones.Log.Inserta(_Usuario, _NombreTabla, Funciones.Red.ObtenerIp(), "MODIFICACION"+": ID="+valorClave);				
 
-				string consulta="UPDATE " + DevuelveNombreTablaDetalle(Indice) + " SET " + cad + " WHERE " + columnaClave + " =@ID";
-				SQLiteConnection cn=conexion;
-				SQLiteCommand micomando = new SQLiteCommand(consulta,cn);
+					string consulta="UPDATE " + DevuelveNombreTablaDetalle(Indice) + " SET " + cad + " WHERE " + columnaClave + " =@ID";
+					SQLiteConnection cn=conexion;
+					SQLiteCommand micomando = new SQLiteCommand(consulta,cn);
 
-				// Proceso de los parámetros
-				SQLiteParameter parametro = new SQLiteParameter();
-				parametro.ParameterName = "ID";
-				parametro.Value = valorClave;
-				micomando.Parameters.Add(parametro);
+					// Proceso de los parámetros
+					SQLiteParameter parametro = new SQLiteParameter();
+					parametro.ParameterName = "ID";
+					parametro.Value = valorClave;
+					micomando.Parameters.Add(parametro);
 				
-				for(int a=0;a<=indice-1;a++) 
-		      	{
-					SQLiteParameter parametro1 = new SQLiteParameter();
-					parametro1.ParameterName = Campos[a];
+					for(int a=0;a<=indice-1;a++) 
+			      	{
+						SQLiteParameter parametro1 = new SQLiteParameter();
+						parametro1.ParameterName = Campos[a];
 
-					if ((Tipos[a]=="R") || (Tipos[a]=="F") || (Tipos[a]=="E"))
-					{
-						if (Tipos[a]=="R")
+						if ((Tipos[a]=="R") || (Tipos[a]=="F") || (Tipos[a]=="E"))
 						{
-							parametro1.DbType=DbType.Double;
-							if (Valores[a]==Funciones.CadenaVacia())
+							if (Tipos[a]=="R")
 							{
-								parametro1.Value = System.Convert.DBNull;
+								parametro1.DbType=DbType.Double;
+								if (Valores[a]==Funciones.CadenaVacia())
+								{
+									parametro1.Value = System.Convert.DBNull;
+								}
+								else
+								{
+									// Unlike the master save, this is parsed as decimal, though the
+									// parameter is typed as Double. The same comma swap applies.
+									parametro1.Value = Convert.ToDecimal(Valores[a].Replace(".",","));
+								}
 							}
-							else
-							{
-								// Unlike the master save, this is parsed as decimal, though the
-								// parameter is typed as Double. The same comma swap applies.
-								parametro1.Value = Convert.ToDecimal(Valores[a].Replace(".",","));
-							}
-						}
 						
-						if (Tipos[a]=="F")
-						{
-							// DbType.Date is set here, but the value is still the rebuilt text.
-							parametro1.DbType=DbType.Date;
-							if (Valores[a]==Funciones.CadenaVacia())
+							if (Tipos[a]=="F")
 							{
-								parametro1.Value=System.Convert.DBNull;
+								// DbType.Date is set here, but the value is still the rebuilt text.
+								parametro1.DbType=DbType.Date;
+								if (Valores[a]==Funciones.CadenaVacia())
+								{
+									parametro1.Value=System.Convert.DBNull;
+								}
+								else
+								{
+									string fecha=Valores[a];
+									string fechafinal=fecha.Substring(6,4) + "-" + fecha.Substring(3,2) + "-" + fecha.Substring(0,2);
+									parametro1.Value=fechafinal;
+								}
 							}
-							else
-							{
-								string fecha=Valores[a];
-								string fechafinal=fecha.Substring(6,4) + "-" + fecha.Substring(3,2) + "-" + fecha.Substring(0,2);
-								parametro1.Value=fechafinal;
-							}
-						}
 						
-						if (Tipos[a]=="E")
-						{
-							parametro1.DbType=DbType.Int64;
+							if (Tipos[a]=="E")
+							{
+								parametro1.DbType=DbType.Int64;
 							
-							if (Valores[a]==Funciones.CadenaVacia())
-							{
-								parametro1.Value=System.Convert.DBNull;
-							}
-							else
-							{
-								parametro1.Value=Valores[a];
-							}							
+								if (Valores[a]==Funciones.CadenaVacia())
+								{
+									parametro1.Value=System.Convert.DBNull;
+								}
+								else
+								{
+									parametro1.Value=Valores[a];
+								}							
 							
-						}
+							}
 						
-					}
-					else
-					{
-					   	parametro1.Value = Valores[a];
-					}
+						}
+						else
+						{
+						   	parametro1.Value = Valores[a];
+						}
 					      
-					micomando.Parameters.Add(parametro1);
-		     	}
-				micomando.ExecuteNonQuery();
-				conexion.Close();
+						micomando.Parameters.Add(parametro1);
+			     	}
+					micomando.ExecuteNonQuery();
+				}
+				finally
+				{
+					conexion.Close();
+				}
 				Notificador notificador = new Notificador();
 			    notificador._Mostrar("FenveVan.com", "Registro actualizado");
 				_cargadatos();
@@ -1239,7 +1263,7 @@ namespace Controles
 									{
 										oEntrada=(Entrada)c1;
 										
-										if (oEntrada._EsCampoBloqueo == true)
+										if (oEntrada._EsCampoBloqueo == true && oEntrada._Tipo==Entrada.Tipo.MAESTRO)
 										{
 											if (oEntrada._Valor!=Funciones.CadenaVacia() && oEntrada._Valor!="0")
 											{
@@ -1249,7 +1273,7 @@ namespace Controles
 										}
 										
 									  	// Comprueba que el campo no esté vacío en un caso obligatorio
-							      		if ((oEntrada._Obligatorio==true) && (oEntrada._Valor==Funciones.CadenaVacia())) 
+							      		if ((oEntrada._Obligatorio==true) && (oEntrada._Valor==Funciones.CadenaVacia()) && oEntrada._Tipo==Entrada.Tipo.MAESTRO) 
 							      		{
 							    			validageneral="El campo" + C_SALTODELINEA + "'" + oEntrada._Columna + "' " + "ha de rellenarse";
 							      			Funciones.Pantalla.MuestraMensaje(validageneral);
@@ -1327,70 +1351,70 @@ namespace Controles
 			if (validageneral==Funciones.CadenaVacia() && valida==Funciones.CadenaVacia())
 			{	      			
 				conexion.Open();
+				try
+				{
 			
-				// LOG
-				if (VariablesGlobales.GuardarLog)
-					Funciones.Log.Inserta(_Usuario, _NombreTabla, Funciones.Red.ObtenerIp(), "INSERCION");				
+					// LOG
+					if (VariablesGlobales.GuardarLog)
+						Funciones.Log.Inserta(_Usuario, _NombreTabla, Funciones.Red.ObtenerIp(), "INSERCION");				
 
-				string a1="(";
-				string b1="(";
+					string a1="(";
+					string b1="(";
 
-				// PROCESAR QUERY
+					// PROCESAR QUERY
 
-				for(int a=0;a<=indice-1;a++) 
-		      	{
-					// Builds "(A,B)" and "(@A,@B)" in the same field order, so columns and
-					// parameters line up.
-					a1+=campos[a] + ",";
-	      			b1+="@" + campos[a] + ",";				
-				}
+					for(int a=0;a<=indice-1;a++) 
+			      	{
+						// Builds "(A,B)" and "(@A,@B)" in the same field order, so columns and
+						// parameters line up.
+						a1+=campos[a] + ",";
+		      			b1+="@" + campos[a] + ",";				
+					}
 				
 				
 				
-				// With no fields collected, "(" has length 1 and Substring leaves "", so the SQL
-				// gets only ")".
-				a1=a1.Substring(0,a1.Length-1);
-				a1+=")";
+					// With no fields collected, "(" has length 1 and Substring leaves "", so the SQL
+					// gets only ")".
+					a1=a1.Substring(0,a1.Length-1);
+					a1+=")";
 				
-				b1=b1.Substring(0,b1.Length-1);
-				b1+=")";
+					b1=b1.Substring(0,b1.Length-1);
+					b1+=")";
 
-				string consulta="INSERT INTO " + _NombreTabla + a1 + " VALUES" + b1 ;
+					string consulta="INSERT INTO " + _NombreTabla + a1 + " VALUES" + b1 ;
 				
-				SQLiteConnection cn=conexion;
-				SQLiteCommand micomando = new SQLiteCommand(consulta,cn);
-				for(int a=0;a<=indice-1;a++) 
-		      	{
-					SQLiteParameter parametro = new SQLiteParameter();
+					SQLiteConnection cn=conexion;
+					SQLiteCommand micomando = new SQLiteCommand(consulta,cn);
+					for(int a=0;a<=indice-1;a++) 
+			      	{
+						SQLiteParameter parametro = new SQLiteParameter();
 					
-					if (Tipos[a]=="F")
-					{
-						if (valores[a] != Funciones.CadenaVacia())
+						if (Tipos[a]=="F")
 						{
-							parametro.ParameterName = campos[a];
-							string fecha=valores[a];
-							string fechafinal=fecha.Substring(6,4) + "-" + fecha.Substring(3,2) + "-" + fecha.Substring(0,2);
-							parametro.Value = fechafinal;
+							if (valores[a] != Funciones.CadenaVacia())
+							{
+								parametro.ParameterName = campos[a];
+								string fecha=valores[a];
+								string fechafinal=fecha.Substring(6,4) + "-" + fecha.Substring(3,2) + "-" + fecha.Substring(0,2);
+								parametro.Value = fechafinal;
+							}
+							else
+							{
+								parametro.ParameterName = campos[a];
+								parametro.Value = System.Convert.DBNull;
+							}
 						}
+
 						else
 						{
 							parametro.ParameterName = campos[a];
-							parametro.Value = System.Convert.DBNull;
+							// Reals keep the point form as text here. Only dates get special binding.
+							parametro.Value = valores[a];
 						}
-					}
-
-					else
-					{
-						parametro.ParameterName = campos[a];
-						// Reals keep the point form as text here. Only dates get special binding.
-						parametro.Value = valores[a];
-					}
 					
 					
-					micomando.Parameters.Add(parametro);
-		     	}
-				try
-				{
+						micomando.Parameters.Add(parametro);
+			     	}
 					// Only in this method are insert failures caught. The error is logged, the
 					// connection closed, and false returned.
 					micomando.ExecuteNonQuery();
@@ -1554,62 +1578,68 @@ namespace Controles
 			if (validageneral==Funciones.CadenaVacia() && valida ==Funciones.CadenaVacia())
 			{
 				conexion.Open();
+				try
+				{
 							
 
-				// LOG
-				if (VariablesGlobales.GuardarLog)
-					Funciones.Log.Inserta(_Usuario, _NombreTabla, Funciones.Red.ObtenerIp(), "INSERCION");				
+					// LOG
+					if (VariablesGlobales.GuardarLog)
+						Funciones.Log.Inserta(_Usuario, DevuelveNombreTablaDetalle(Indice), Funciones.Red.ObtenerIp(), "INSERCION");				
 
-				string a1="(";
-				string b1="(";
+					string a1="(";
+					string b1="(";
 
-				for(int a=0;a<=indice-1;a++) 
-		      	{
-					a1+=campos[a] + ",";
-	      			b1+="@" + campos[a] + ",";				
-				}
+					for(int a=0;a<=indice-1;a++) 
+			      	{
+						a1+=campos[a] + ",";
+		      			b1+="@" + campos[a] + ",";				
+					}
 				
 				
-				a1=a1.Substring(0,a1.Length-1);
-				a1+=")";
+					a1=a1.Substring(0,a1.Length-1);
+					a1+=")";
 				
-				b1=b1.Substring(0,b1.Length-1);
-				b1+=")";
+					b1=b1.Substring(0,b1.Length-1);
+					b1+=")";
 
-				string consulta="INSERT INTO " + DevuelveNombreTablaDetalle(Indice) + a1 + " VALUES" + b1 ;
+					string consulta="INSERT INTO " + DevuelveNombreTablaDetalle(Indice) + a1 + " VALUES" + b1 ;
 				
-				SQLiteConnection cn=conexion;
-				SQLiteCommand micomando = new SQLiteCommand(consulta,cn);
-				for(int a=0;a<=indice-1;a++) 
-		      	{
-					SQLiteParameter parametro = new SQLiteParameter();
+					SQLiteConnection cn=conexion;
+					SQLiteCommand micomando = new SQLiteCommand(consulta,cn);
+					for(int a=0;a<=indice-1;a++) 
+			      	{
+						SQLiteParameter parametro = new SQLiteParameter();
 					
-					if (Tipos[a]=="F")
-					{
-						if (valores[a] != Funciones.CadenaVacia())
+						if (Tipos[a]=="F")
 						{
-							parametro.ParameterName = campos[a];
-							string fecha=valores[a];
-							string fechafinal=fecha.Substring(6,4) + "-" + fecha.Substring(3,2) + "-" + fecha.Substring(0,2);
-							parametro.Value = fechafinal;
+							if (valores[a] != Funciones.CadenaVacia())
+							{
+								parametro.ParameterName = campos[a];
+								string fecha=valores[a];
+								string fechafinal=fecha.Substring(6,4) + "-" + fecha.Substring(3,2) + "-" + fecha.Substring(0,2);
+								parametro.Value = fechafinal;
+							}
+							else
+							{
+								parametro.ParameterName = campos[a];
+								parametro.Value = System.Convert.DBNull;
+							}
 						}
 						else
 						{
-							parametro.ParameterName = campos[a];
-							parametro.Value = System.Convert.DBNull;
+					    	parametro.ParameterName = campos[a];
+							parametro.Value = valores[a];
 						}
-					}
-					else
-					{
-				    	parametro.ParameterName = campos[a];
-						parametro.Value = valores[a];
-					}
 					
 					
-					micomando.Parameters.Add(parametro);
-		     	}
-				micomando.ExecuteNonQuery();
-				conexion.Close();
+						micomando.Parameters.Add(parametro);
+			     	}
+					micomando.ExecuteNonQuery();
+				}
+				finally
+				{
+					conexion.Close();
+				}
 				Notificador notificador = new Notificador();
 			    notificador._Mostrar("FenveVan.com", "Registro insertado");
 				_cargadatos();
@@ -1927,8 +1957,8 @@ namespace Controles
 						
 						Auxiliar1=Funciones.CadenaVacia();
 						
-						// _NombreTablaLectura is not null-checked here, unlike the master version.
-						if (oEntradaConsulta._NombreTablaLectura.Trim().Length>0)
+						// With no read table name the join table is taken from the query text.
+						if (oEntradaConsulta._NombreTablaLectura!=null && oEntradaConsulta._NombreTablaLectura.Trim().Length>0)
 						{
 							if (Funciones.AMayusculas(oEntradaConsulta._NombreTablaLectura).Substring(0,3)=="AUX")
 							{
@@ -2419,8 +2449,9 @@ namespace Controles
 			
 			catch (Exception ex)
 			{
-				// Any load failure is logged, and DespuesDeCargar is not raised.
+				// Any load failure is logged and shown, and DespuesDeCargar is not raised.
 				Funciones.Log.InsertarError("Datos._cargadatos",ex.Message);
+				Funciones.Pantalla.MuestraMensaje(ex.Message);
 			}
 		}
 		
@@ -2560,8 +2591,8 @@ namespace Controles
 		}
 		
 		/// <summary>
-		/// Adds a blank row to detail source indicedetalle, then fills inputs with the new detail
-		/// ID, defaults and the master key.
+		/// Adds a blank row to detail source indicedetalle, then fills that table's inputs with the new
+		/// detail ID, defaults and the master key.
 		/// </summary>
 		public void _nuevodetalle(int indicedetalle)
 		{
@@ -2663,10 +2694,10 @@ namespace Controles
 								{
 									Entrada oEntrada1=(Entrada)c3;
 				
-									if (oEntrada1._Tipo==Entrada.Tipo.DETALLE)
+									if (oEntrada1._Tipo==Entrada.Tipo.DETALLE && oEntrada1._IndiceBarraDetalle==indicedetalle)
 									{						
-										// Every detail key input gets the next ID of table
-										// indicedetalle, whatever its own detail index.
+										// The detail key input gets the next ID of table
+										// indicedetalle. Inputs of other detail tables keep their rows.
 										if (oEntrada1._CampoClave==true )
 										{
 											oEntrada1.Focus();
@@ -2694,7 +2725,7 @@ namespace Controles
 								{
 									EntradaConsulta oEntradaConsulta1=(EntradaConsulta)c3;
 			      
-									if (oEntradaConsulta1._Tipo==EntradaConsulta.Tipo.DETALLE)
+									if (oEntradaConsulta1._Tipo==EntradaConsulta.Tipo.DETALLE && oEntradaConsulta1._IndiceBarraDetalle==indicedetalle)
 									{						
 										if (oEntradaConsulta1._EsClaveDetalle==false )
 										{
@@ -2711,7 +2742,7 @@ namespace Controles
 								{
 									EntradaCheck oEntradaCheck=(EntradaCheck)c3;
 			      
-									if (oEntradaCheck._Tipo==EntradaCheck.Tipo.DETALLE)
+									if (oEntradaCheck._Tipo==EntradaCheck.Tipo.DETALLE && oEntradaCheck._IndiceBarraDetalle==indicedetalle)
 									{						
 										oEntradaCheck._Valor=Funciones.CadenaVacia();
 									}

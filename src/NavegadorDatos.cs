@@ -128,7 +128,8 @@ public bool _VisibleBuscar
 }
 
 /// <summary>
-/// Walks the controls of datos._Formulario. For each Solapa, it visits only the
+/// Walks the controls of datos._Formulario, or of the navigator's own form when no data component is
+/// attached. For each Solapa, it visits only the
 /// pages whose name is exactly 8 characters and contains "tabPage" (for example "tabPage1" but not
 /// "tabPage10"). It focuses every Entrada and EntradaConsulta on those pages and then refocuses the
 /// Entrada marked _EsFoco.
@@ -139,7 +140,7 @@ private bool RecorreFormulario()
     // Starts as a fresh unparented Control, so it is never null. When no Entrada has _EsFoco, the
     // final Focus call targets this placeholder.
     Control ctlFocus = new Control();
-    foreach (Control ctl in datos._Formulario.Controls)
+    foreach (Control ctl in (datos != null ? datos._Formulario : FindForm()).Controls)
     {
         if (ctl.GetType() == typeof(Solapa))
         {

@@ -110,7 +110,7 @@ namespace Controles
         /// <summary>
         /// The button's Tag holds the mode: "Nuevo" means idle and "Cancelar" means a new detail is
         /// pending. While it is pending, the main navigator and delete are disabled so the new row
-        /// is not left half-built.
+        /// is not left half-built; a second click cancels the pending row.
         /// </summary>
         private void tlsNuevo_Click(object sender, EventArgs e)
         {
@@ -118,7 +118,7 @@ namespace Controles
             {
                 _NavegadorDatos.Enabled = false;
                 tlsNuevo.Tag = "Cancelar";
-                tlsNuevo.Enabled = false;
+                tlsNuevo.Enabled = true;
                 tlsBorrar.Enabled = false;
                 _NavegadorDatos._Datos._nuevodetalle(_IndiceDetalle);
             }
@@ -128,6 +128,8 @@ namespace Controles
                 tlsNuevo.Enabled = true;
                 _NavegadorDatos.Enabled = true;
                 tlsBorrar.Enabled = true;
+                // The reload drops the pending row and shows the saved ones again.
+                _NavegadorDatos._Datos._cargadatos();
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Controles.Objetos;
 using Controles.Pantallas;
 using Xunit;
 
@@ -35,9 +36,28 @@ namespace Controles.Tests
             return (T)f.Controls.Find(nombre, true)[0];
         }
 
+        // Como un usuario, solo pulsa un botón activo
         static void PulsaDetalle(NavegadorDetalle n, string boton)
         {
-            ((ToolStrip)n.Controls[0]).Items[boton].PerformClick();
+            ToolStripItem item = ((ToolStrip)n.Controls[0]).Items[boton];
+            Assert.True(item.Enabled, boton);
+            item.PerformClick();
+        }
+
+        // Cierra y anota los mensajes que se abran mientras dura el temporizador
+        static Timer Mensajes(List<string> vistos)
+        {
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Mensaje.frmMensaje m in Application.OpenForms.OfType<Mensaje.frmMensaje>().Where(m => m.Visible).ToList())
+                {
+                    vistos.Add(m.mensaje);
+                    m.Close();
+                }
+            };
+            t.Start();
+            return t;
         }
 
         readonly List<Form> abiertas = new List<Form>();
@@ -71,15 +91,17 @@ namespace Controles.Tests
             return f;
         }
 
-        frmPedidos Pedidos()
+        frmPedidos Pedidos(Action<frmPedidos> antes = null, params Tabla[] otras)
         {
-            Prueba.BaseDatosNueva(frmPedidos.Tablas());
+            Prueba.BaseDatosNueva(frmPedidos.Tablas().Concat(otras).ToArray());
             Sql("INSERT INTO PEDIDOS VALUES(1,'P1','2024-05-12',3.5,2,'')");
             Sql("INSERT INTO PEDIDOS VALUES(2,'P2','2024-05-13',4.25,3,'')");
             Sql("INSERT INTO LINEAS VALUES(1,1,'L11',1.5)");
             Sql("INSERT INTO LINEAS VALUES(2,1,'L12',2.5)");
             Sql("INSERT INTO LINEAS VALUES(3,2,'L21',3.5)");
-            return Abre(new frmPedidos());
+            frmPedidos f = new frmPedidos();
+            antes?.Invoke(f);
+            return Abre(f);
         }
 
         [Fact]
@@ -184,6 +206,14 @@ namespace Controles.Tests
             f.tablaPedidos.CurrentCell = f.tablaPedidos.Rows[0].Cells[0];
             Assert.Equal(2, f.tablaLineas.Rows.Count);
             Assert.Equal("1|L11", f.id._Valor + "|" + f.descripcion._Valor);
+
+            // Una consulta del detalle sin tabla de lectura toma la tabla de su consulta
+            List<string> vistos = new List<string>();
+            f.pedido._NombreTablaLectura = null;
+            using (Mensajes(vistos))
+                f.navegadorDatos1.tlsActualizar.PerformClick();
+            Assert.Empty(vistos);
+            Assert.Equal("2|L12|P1", f.tablaLineas.Rows.Count + "|" + f.descripcion._Valor + "|" + f.tablaLineas.Rows[0].Cells["NOMBRE"].Value);
         }
 
         [Fact]
@@ -194,6 +224,10 @@ namespace Controles.Tests
             PulsaDetalle(f.navegadorDetalle1, "tlsNuevo");
             Assert.Equal("4|2", f.idLinea._Valor + "|" + f.pedido._Valor);
             Assert.False(f.navegadorDatos1.Enabled);
+            // Un código que ya existe no se guarda, y la línea se guarda después con el suyo
+            f.idLinea._Valor = "1";
+            Assert.Throws<System.Data.SQLite.SQLiteException>(() => PulsaDetalle(f.navegadorDetalle1, "tlsGuardar"));
+            f.idLinea._Valor = "4";
             f.descripcion._Valor = "L22";
             f.importe._Valor = "7,25";
             PulsaDetalle(f.navegadorDetalle1, "tlsGuardar");
@@ -207,6 +241,37 @@ namespace Controles.Tests
             Assert.Equal("L22B", V("SELECT DESCRIPCION FROM LINEAS WHERE ID=4"));
             Assert.Contains("Registro actualizado", Aviso());
             Assert.Equal("4", V("SELECT COUNT(*) FROM LINEAS"));
+
+            // Nuevo otra vez cancela la línea pendiente
+            PulsaDetalle(f.navegadorDetalle1, "tlsNuevo");
+            Assert.Equal(3, f.tablaLineas.Rows.Count);
+            PulsaDetalle(f.navegadorDetalle1, "tlsNuevo");
+            Assert.True(f.navegadorDatos1.Enabled);
+            Assert.Equal(2, f.tablaLineas.Rows.Count);
+            Assert.Equal("4", V("SELECT COUNT(*) FROM LINEAS"));
+        }
+
+        [Fact]
+        public void PedidosNuevaLineaNoTocaOtroDetalle()
+        {
+            Tabla notas = new Tabla("NOTAS");
+            notas.Campos.AddRange(new[] { new Campo2 { Nombre = "ID", TipoDato = Campo2.Tipo.ENTERO, Indice = true },
+                new Campo2 { Nombre = "PEDIDO", TipoDato = Campo2.Tipo.ENTERO }, new Campo2 { Nombre = "TEXTO", TipoDato = Campo2.Tipo.TEXTO, Tamano = 50 } });
+            Entrada idNota = new Entrada { _Columna = "ID", _TipoDato = Entrada.TipoDato.ENTERO, _Tipo = Entrada.Tipo.DETALLE, _IndiceBarraDetalle = 1, _CampoClave = true };
+            Entrada pedidoNota = new Entrada { _Columna = "PEDIDO", _TipoDato = Entrada.TipoDato.ENTERO, _Tipo = Entrada.Tipo.DETALLE, _IndiceBarraDetalle = 1, _EsClaveDetalle = true };
+            Entrada texto = new Entrada { _Columna = "TEXTO", _Tipo = Entrada.Tipo.DETALLE, _IndiceBarraDetalle = 1 };
+            frmPedidos f = Pedidos(p =>
+            {
+                Sql("INSERT INTO NOTAS VALUES(1,1,'N1')");
+                TablaListado tablaNotas = new TablaListado { _Datos = p.datos1, _Tipo = TablaListado.TipoTabla.DETALLE, _IndiceBarraDetalle = 1 };
+                p.solapa1.TabPages[1].Controls.AddRange(new Control[] { idNota, pedidoNota, texto, tablaNotas });
+                p.datos1._NombreTablaDetalle2 = "NOTAS";
+                p.datos1._TablaDetalle2 = tablaNotas;
+            }, notas);
+
+            PulsaDetalle(f.navegadorDetalle1, "tlsNuevo");
+            Assert.Equal("4|1", f.idLinea._Valor + "|" + f.pedido._Valor);
+            Assert.Equal("1|1|N1", idNota._Valor + "|" + pedidoNota._Valor + "|" + texto._Valor);
         }
 
         [Fact]
@@ -232,6 +297,57 @@ namespace Controles.Tests
             Assert.Equal(lineas, V("SELECT group_concat(ID) FROM LINEAS"));
             Assert.Equal(actual, f.id._Valor + "|" + f.descripcion._Valor);
             Assert.Equal("0", V("SELECT COUNT(*) FROM ERRORES"));
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void PedidosGuardarSinCodigoAnadeUnRegistro(bool insercionImpedida)
+        {
+            frmPedidos f = Pedidos();
+            if (insercionImpedida)
+                Sql("CREATE TRIGGER CERRADO BEFORE INSERT ON PEDIDOS BEGIN SELECT RAISE(ABORT,'CERRADO'); END");
+            f.navegadorDatos1.tlsSiguiente.PerformClick();
+            f.id._Valor = "";
+            f.navegadorDatos1.tlsGuardar.PerformClick();
+
+            Assert.Equal(insercionImpedida ? "P1|P2" : "P1|P2|P2", V("SELECT group_concat(NOMBRE,'|') FROM PEDIDOS"));
+            Assert.Equal(insercionImpedida ? null : "Registro actualizado", Aviso()?.Split('|').Last());
+        }
+
+        [Fact]
+        public void PedidosNuevoNoExigeLosCamposDelDetalle()
+        {
+            frmPedidos f = Pedidos();
+            f.descripcion._Obligatorio = true;
+            f.navegadorDatos1.tlsNuevo.PerformClick();
+            f.nombre._Valor = "P3";
+            f.descripcion._Valor = "";
+            List<string> vistos = new List<string>();
+            using (Mensajes(vistos))
+                f.navegadorDatos1.tlsGuardar.PerformClick();
+
+            Assert.Empty(vistos);
+            Assert.Equal("P3", V("SELECT NOMBRE FROM PEDIDOS WHERE ID=3"));
+        }
+
+        [Fact]
+        public void NavegadorSinDatosRecorreLasEntradasYLanzaGuardar()
+        {
+            Entrada fecha = new Entrada { _TipoDato = Entrada.TipoDato.FECHA }, otra = new Entrada { TabIndex = 1 };
+            TabPage pagina = new TabPage { Name = "tabPage1" };
+            pagina.Controls.AddRange(new Control[] { fecha, otra });
+            Solapa solapa = new Solapa { Dock = DockStyle.Fill };
+            solapa.TabPages.Add(pagina);
+            NavegadorDatos nav = new NavegadorDatos { Dock = DockStyle.Bottom };
+            Form f = new Form();
+            f.Controls.AddRange(new Control[] { solapa, nav });
+            Abre(f);
+            string visto = null;
+            nav.__EventoGuardar += (s, e) => visto = fecha._Valor;
+            fecha._Valor = "150624";
+            nav.Guardar();
+            Assert.Equal("15/06/2024", visto);
         }
 
         [Theory]
