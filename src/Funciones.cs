@@ -2800,6 +2800,12 @@ namespace Controles
         public static class Log 
         {
             /// <summary>
+            /// Indica que InsertarError está en curso en este hilo: un error que surja mientras tanto no vuelve a entrar
+            /// </summary>
+            [ThreadStatic]
+            private static bool insertandoError;
+
+            /// <summary>
             /// Este procedimiento guarda en el log de operaciones lo que se le pasa como texto. Acepta lo siguiente:
             /// Usuario, Tabla aplicada, IP, Operación.
             /// </summary>
@@ -2908,10 +2914,15 @@ namespace Controles
             /// <param name="Mensaje"></param>
             public static void InsertarError(string Asunto, string Mensaje) 
             {
+                if (insertandoError) 
+                {
+                    return;
+                }
                 using (SQLiteConnection conexion = new SQLiteConnection(VariablesGlobales.CadenaConexion))
                 {
                     try 
                     {
+                        insertandoError = true;
                         string sql;
                         sql = "INSERT INTO ERRORES(ID,FECHA,HORA,ASUNTO,MENSAJE) VALUES(@ID,@FECHA,@HORA,@ASUNTO,@MENSAJE)";
                         SQLiteCommand sqlitecom = new SQLiteCommand(sql, conexion);
@@ -2930,10 +2941,12 @@ namespace Controles
                     }
                     catch (Exception e) 
                     {
+                        Funciones.Log.InsertarError("Log.InsertarError", e.Message);
                         Funciones.Pantalla.MuestraMensaje(e.Message);
                     }
                     finally 
                     {
+                        insertandoError = false;
                         conexion.Close();
                     }
                 }

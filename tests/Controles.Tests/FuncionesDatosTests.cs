@@ -121,6 +121,12 @@ namespace Controles.Tests
             Funciones.Log.InsertarError("Prueba", "otro error");
             VariablesGlobales.CadenaConexion = cadena;
             Assert.Contains("UNABLE TO OPEN DATABASE FILE", mensaje);
+
+            // Sin la tabla de errores, el fallo también se muestra por pantalla
+            Funciones.Datos.EjecutaProceso("DROP TABLE ERRORES");
+            Prueba.AlAbrirse(f => { mensaje = ((Mensaje.frmMensaje)f).mensaje; f.Close(); });
+            Funciones.Log.InsertarError("Prueba", "otro error");
+            Assert.Contains("NO SUCH TABLE: ERRORES", mensaje);
         }
     }
 }
