@@ -1768,8 +1768,8 @@ namespace Controles
             {
                 try 
                 {
-                    string sql = "INSERT INTO USUARIOS(ID,USUARIO,CONTRASENA,ADMINISTRADOR) VALUES(1,'invitado','invitado','*')";
-                    EjecutaProceso(sql);
+                    string sql = "INSERT INTO USUARIOS(ID,USUARIO,CONTRASENA,ADMINISTRADOR) VALUES(1,'invitado',@CONTRASENA,'*')";
+                    EjecutaProceso(sql, new SQLiteParameter("CONTRASENA", Encriptacion.EncriptaContrasena("invitado")));
                 }
                 catch (Exception e) 
                 {

@@ -55,7 +55,7 @@ namespace Controles.Usuarios
                 while (rdReader.Read() == true)
                 {
                     this.Usuario._Valor = Convert.ToString(rdReader[0]);
-                    this.Contrasena._Valor = Convert.ToString(rdReader[1]);
+                    this.Contrasena._Valor = Funciones.CadenaVacia();
 
                 }
                 oConexion.Close();
@@ -110,6 +110,18 @@ namespace Controles.Usuarios
             return cuantos;
         }
 
+        private bool EsAdministrador(string Usuario)
+        {
+            using (SQLiteConnection oConexion = new SQLiteConnection(cadenaConexion))
+            {
+                oConexion.Open();
+                string query = "SELECT USUARIO FROM USUARIOS WHERE USUARIO=@usuario AND ADMINISTRADOR='*'";
+                SQLiteCommand cmd = new SQLiteCommand(query, oConexion);
+                cmd.Parameters.AddWithValue("@usuario", Convert.ToString(Usuario).Trim());
+                return cmd.ExecuteScalar() != null;
+            }
+        }
+
 
 
         private void Datos_SelectionChanged(object sender, EventArgs e)
@@ -132,7 +144,7 @@ namespace Controles.Usuarios
                 
                 string query = "UPDATE USUARIOS SET CONTRASENA=@contrasena WHERE USUARIO=@usuario";
                 SQLiteCommand cmd = new SQLiteCommand(query, oConexion);
-                cmd.Parameters.AddWithValue("@contrasena", Contrasena._Valor ?? string.Empty);
+                cmd.Parameters.AddWithValue("@contrasena", Encriptacion.EncriptaContrasena(Contrasena._Valor ?? string.Empty));
                 cmd.Parameters.AddWithValue("@usuario", Usuario._Valor ?? string.Empty);
                 cmd.ExecuteNonQuery();
                 if (NumeroUsuariosAdministrador() == 0)
@@ -152,7 +164,7 @@ namespace Controles.Usuarios
                 SQLiteCommand cmd = new SQLiteCommand(query, oConexion);
                 cmd.Parameters.AddWithValue("@id", indice.Trim());
                 cmd.Parameters.AddWithValue("@usuario", Usuario._Valor.Trim());
-                cmd.Parameters.AddWithValue("@contrasena", Contrasena._Valor.Trim());
+                cmd.Parameters.AddWithValue("@contrasena", Encriptacion.EncriptaContrasena(Contrasena._Valor.Trim()));
                 cmd.ExecuteNonQuery();
                 Pantalla.MuestraMensaje("Usuario insertado");
             }
@@ -164,7 +176,11 @@ namespace Controles.Usuarios
         {
             int total = NumeroUsuariosTotales();
             int administradores = NumeroUsuariosAdministrador();
-            if (total > 1)
+            if (total > 1 && administradores == 1 && EsAdministrador(Usuario._Valor))
+            {
+                Pantalla.MuestraMensaje("No es posible eliminar este usuario, ya que debe existir al menos un usuario administrador");
+            }
+            else if (total > 1)
             {
 
                 SQLiteConnection oConexion = new SQLiteConnection(cadenaConexion);

@@ -25,10 +25,11 @@ namespace Controles.Tests
                 DataGridView tabla = (DataGridView)f.Controls["Datos"];
                 Entrada usuario = (Entrada)f.Controls["Usuario"], contrasena = (Entrada)f.Controls["Contrasena"];
 
-                // Lista y detalle del usuario elegido
+                // Lista y detalle del usuario elegido; la contraseña se guarda cifrada y no se muestra
                 Assert.Equal(1, tabla.Rows.Count);
                 Assert.Equal("invitado", usuario._Valor);
-                Assert.Equal("invitado", contrasena._Valor);
+                Assert.Equal("", contrasena._Valor);
+                Assert.True(Funciones.Encriptacion.ComparaContrasena("invitado", Funciones.Datos.ValorConsulta("SELECT CONTRASENA FROM USUARIOS WHERE USUARIO='invitado'")));
 
                 // El último usuario no se borra
                 Pulsar(f, "Borrar");
@@ -44,31 +45,39 @@ namespace Controles.Tests
                 Pulsar(f, "Guardar");
                 Assert.Equal("USUARIO INSERTADO", mensajes[1]);
                 Assert.Equal(2, tabla.Rows.Count);
-                Assert.Equal("clave1", Funciones.Datos.ValorConsulta("SELECT CONTRASENA FROM USUARIOS WHERE ID=2 AND USUARIO='ana'"));
+                Assert.True(Funciones.Encriptacion.ComparaContrasena("clave1", Funciones.Datos.ValorConsulta("SELECT CONTRASENA FROM USUARIOS WHERE ID=2 AND USUARIO='ana'")));
 
                 // Guardar sobre un usuario que existe cambia su contraseña
                 tabla.Rows[1].Selected = true;
                 Assert.Equal("ana", usuario._Valor);
-                Assert.Equal("clave1", contrasena._Valor);
+                Assert.Equal("", contrasena._Valor);
                 contrasena._Valor = "clave2";
                 Pulsar(f, "Guardar");
                 Assert.Equal("USUARIO MODIFICADO", mensajes[2]);
-                Assert.Equal("clave2", Funciones.Datos.ValorConsulta("SELECT CONTRASENA FROM USUARIOS WHERE USUARIO='ana'"));
+                Assert.True(Funciones.Encriptacion.ComparaContrasena("clave2", Funciones.Datos.ValorConsulta("SELECT CONTRASENA FROM USUARIOS WHERE USUARIO='ana'")));
 
-                // Borrar el elegido si queda otro
+                // El único administrador no se borra aunque queden otros usuarios
                 tabla.Rows[0].Selected = true;
                 Assert.Equal("invitado", usuario._Valor);
                 Pulsar(f, "Borrar");
-                Assert.Equal("USUARIO ELIMINADO", mensajes[3]);
+                Assert.Equal("NO ES POSIBLE ELIMINAR ESTE USUARIO, YA QUE DEBE EXISTIR AL MENOS UN USUARIO ADMINISTRADOR", mensajes[3]);
+                Assert.Equal("2", Funciones.Datos.ValorConsulta("SELECT COUNT(*) FROM USUARIOS"));
+
+                // Borrar el elegido si queda otro
+                tabla.Rows[1].Selected = true;
+                Assert.Equal("ana", usuario._Valor);
+                Pulsar(f, "Borrar");
+                Assert.Equal("USUARIO ELIMINADO", mensajes[4]);
                 Assert.Equal(1, tabla.Rows.Count);
-                Assert.Equal("ana", Funciones.Datos.ValorConsulta("SELECT USUARIO FROM USUARIOS"));
+                Assert.Equal("invitado", Funciones.Datos.ValorConsulta("SELECT USUARIO FROM USUARIOS"));
 
                 // Sin administradores, guardar hace administrador al usuario guardado
-                usuario._Valor = "ana";
+                Funciones.Datos.EjecutaProceso("UPDATE USUARIOS SET ADMINISTRADOR=''");
+                usuario._Valor = "invitado";
                 contrasena._Valor = "clave3";
                 Pulsar(f, "Guardar");
-                Assert.Equal("NO SE PUEDE TENER 0 USUARIOS ADMINISTRADOR, SE PROCEDE A REVERTIR EL PROCESO", mensajes[4]);
-                Assert.Equal("*", Funciones.Datos.ValorConsulta("SELECT ADMINISTRADOR FROM USUARIOS WHERE USUARIO='ana'"));
+                Assert.Equal("NO SE PUEDE TENER 0 USUARIOS ADMINISTRADOR, SE PROCEDE A REVERTIR EL PROCESO", mensajes[5]);
+                Assert.Equal("*", Funciones.Datos.ValorConsulta("SELECT ADMINISTRADOR FROM USUARIOS WHERE USUARIO='invitado'"));
             }
         }
 
