@@ -46,19 +46,21 @@ namespace Controles.Usuarios
             
             try
             {
-                SQLiteConnection oConexion = new SQLiteConnection(cadenaConexion);
-                oConexion.Open();
-                string query = "SELECT USUARIO,CONTRASENA,ADMINISTRADOR FROM USUARIOS WHERE USUARIO=@usuario";
-                SQLiteCommand cmd = new SQLiteCommand(query, oConexion);
-                cmd.Parameters.AddWithValue("@usuario", Convert.ToString(Datos.Rows[Datos.SelectedRows[0].Index].Cells[0].Value));
-                SQLiteDataReader rdReader = cmd.ExecuteReader();
-                while (rdReader.Read() == true)
+                using (SQLiteConnection oConexion = new SQLiteConnection(cadenaConexion))
                 {
-                    this.Usuario._Valor = Convert.ToString(rdReader[0]);
-                    this.Contrasena._Valor = Funciones.CadenaVacia();
+                    oConexion.Open();
+                    string query = "SELECT USUARIO,CONTRASENA,ADMINISTRADOR FROM USUARIOS WHERE USUARIO=@usuario";
+                    SQLiteCommand cmd = new SQLiteCommand(query, oConexion);
+                    cmd.Parameters.AddWithValue("@usuario", Convert.ToString(Datos.Rows[Datos.SelectedRows[0].Index].Cells[0].Value));
+                    SQLiteDataReader rdReader = cmd.ExecuteReader();
+                    while (rdReader.Read() == true)
+                    {
+                        this.Usuario._Valor = Convert.ToString(rdReader[0]);
+                        this.Contrasena._Valor = Funciones.CadenaVacia();
 
+                    }
+                    oConexion.Close();
                 }
-                oConexion.Close();
             }
             catch (Exception ex)
             {
@@ -70,15 +72,17 @@ namespace Controles.Usuarios
         private bool ExisteUsuario(string Usuario)
         {
             bool ok = false;
-            SQLiteConnection oConexion = new SQLiteConnection(cadenaConexion);
-            oConexion.Open();
-            string query = "SELECT USUARIO FROM USUARIOS WHERE USUARIO=@usuario";
-            SQLiteCommand cmd = new SQLiteCommand(query, oConexion);
-            cmd.Parameters.AddWithValue("@usuario", Convert.ToString(Usuario).Trim());
-            SQLiteDataReader rdReader = cmd.ExecuteReader();
-            if (rdReader.Read() == true)
-            {ok = true;}
-            oConexion.Close();
+            using (SQLiteConnection oConexion = new SQLiteConnection(cadenaConexion))
+            {
+                oConexion.Open();
+                string query = "SELECT USUARIO FROM USUARIOS WHERE USUARIO=@usuario";
+                SQLiteCommand cmd = new SQLiteCommand(query, oConexion);
+                cmd.Parameters.AddWithValue("@usuario", Convert.ToString(Usuario).Trim());
+                SQLiteDataReader rdReader = cmd.ExecuteReader();
+                if (rdReader.Read() == true)
+                {ok = true;}
+                oConexion.Close();
+            }
             return ok;
         }
 
@@ -99,14 +103,16 @@ namespace Controles.Usuarios
         private int NumeroUsuariosAdministrador()
         {
             int cuantos = 0;
-            SQLiteConnection oConexion = new SQLiteConnection(cadenaConexion);
-            oConexion.Open();
-            string query = "SELECT COUNT(*) FROM USUARIOS WHERE ADMINISTRADOR='*'";
-            SQLiteCommand cmd = new SQLiteCommand(query, oConexion);
-            SQLiteDataReader rdReader = cmd.ExecuteReader();
-            if (rdReader.Read() == true)
-            { cuantos = Funciones.Valoraciones.Valorar(rdReader[0]); }
-            oConexion.Close();
+            using (SQLiteConnection oConexion = new SQLiteConnection(cadenaConexion))
+            {
+                oConexion.Open();
+                string query = "SELECT COUNT(*) FROM USUARIOS WHERE ADMINISTRADOR='*'";
+                SQLiteCommand cmd = new SQLiteCommand(query, oConexion);
+                SQLiteDataReader rdReader = cmd.ExecuteReader();
+                if (rdReader.Read() == true)
+                { cuantos = Funciones.Valoraciones.Valorar(rdReader[0]); }
+                oConexion.Close();
+            }
             return cuantos;
         }
 
@@ -137,38 +143,40 @@ namespace Controles.Usuarios
 
         private void Guardar___AlPulsar(object sender, EventArgs e)
         {
-            SQLiteConnection oConexion = new SQLiteConnection(cadenaConexion);
-            oConexion.Open();
-            if (this.ExisteUsuario(Usuario._Valor))
+            using (SQLiteConnection oConexion = new SQLiteConnection(cadenaConexion))
             {
-                
-                string query = "UPDATE USUARIOS SET CONTRASENA=@contrasena WHERE USUARIO=@usuario";
-                SQLiteCommand cmd = new SQLiteCommand(query, oConexion);
-                cmd.Parameters.AddWithValue("@contrasena", Encriptacion.EncriptaContrasena(Contrasena._Valor ?? string.Empty));
-                cmd.Parameters.AddWithValue("@usuario", Usuario._Valor ?? string.Empty);
-                cmd.ExecuteNonQuery();
-                if (NumeroUsuariosAdministrador() == 0)
+                oConexion.Open();
+                if (this.ExisteUsuario(Usuario._Valor))
                 {
-                    Pantalla.MuestraMensaje("No se puede tener 0 usuarios administrador, se procede a revertir el proceso");
-                    query = "UPDATE USUARIOS SET ADMINISTRADOR='*' WHERE USUARIO=@usuario";
-                    cmd = new SQLiteCommand(query, oConexion);
-                    cmd.Parameters.AddWithValue("@usuario", Usuario._Valor ?? string.Empty);
+                
+                    string query = "UPDATE USUARIOS SET CONTRASENA=@contrasena WHERE USUARIO=@usuario";
+                    SQLiteCommand cmd = new SQLiteCommand(query, oConexion);
+                    cmd.Parameters.AddWithValue("@contrasena", Encriptacion.EncriptaContrasena(Contrasena._Valor ?? string.Empty));
+                    cmd.Parameters.AddWithValue("@usuario", (Usuario._Valor ?? string.Empty).Trim());
                     cmd.ExecuteNonQuery();
-                }else
-                Pantalla.MuestraMensaje("Usuario modificado");
+                    if (NumeroUsuariosAdministrador() == 0)
+                    {
+                        Pantalla.MuestraMensaje("No se puede tener 0 usuarios administrador, se procede a revertir el proceso");
+                        query = "UPDATE USUARIOS SET ADMINISTRADOR='*' WHERE USUARIO=@usuario";
+                        cmd = new SQLiteCommand(query, oConexion);
+                        cmd.Parameters.AddWithValue("@usuario", (Usuario._Valor ?? string.Empty).Trim());
+                        cmd.ExecuteNonQuery();
+                    }else
+                    Pantalla.MuestraMensaje("Usuario modificado");
+                }
+                else
+                {
+                    string indice = Funciones.Datos.UltimoIndice("USUARIOS");
+                    string query = "INSERT INTO USUARIOS(ID,USUARIO,CONTRASENA) VALUES(@id,@usuario,@contrasena)";
+                    SQLiteCommand cmd = new SQLiteCommand(query, oConexion);
+                    cmd.Parameters.AddWithValue("@id", indice.Trim());
+                    cmd.Parameters.AddWithValue("@usuario", Usuario._Valor.Trim());
+                    cmd.Parameters.AddWithValue("@contrasena", Encriptacion.EncriptaContrasena(Contrasena._Valor.Trim()));
+                    cmd.ExecuteNonQuery();
+                    Pantalla.MuestraMensaje("Usuario insertado");
+                }
+                oConexion.Close();
             }
-            else
-            {
-                string indice = Funciones.Datos.UltimoIndice("USUARIOS");
-                string query = "INSERT INTO USUARIOS(ID,USUARIO,CONTRASENA) VALUES(@id,@usuario,@contrasena)";
-                SQLiteCommand cmd = new SQLiteCommand(query, oConexion);
-                cmd.Parameters.AddWithValue("@id", indice.Trim());
-                cmd.Parameters.AddWithValue("@usuario", Usuario._Valor.Trim());
-                cmd.Parameters.AddWithValue("@contrasena", Encriptacion.EncriptaContrasena(Contrasena._Valor.Trim()));
-                cmd.ExecuteNonQuery();
-                Pantalla.MuestraMensaje("Usuario insertado");
-            }
-            oConexion.Close();
             CargaDatos();
         }
 
@@ -187,7 +195,7 @@ namespace Controles.Usuarios
                 oConexion.Open();
                 string query = "DELETE FROM USUARIOS WHERE USUARIO=@usuario";
                 SQLiteCommand cmd = new SQLiteCommand(query, oConexion);
-                cmd.Parameters.AddWithValue("@usuario", Usuario._Valor ?? string.Empty);
+                cmd.Parameters.AddWithValue("@usuario", (Usuario._Valor ?? string.Empty).Trim());
                 cmd.ExecuteNonQuery();
                 Pantalla.MuestraMensaje("Usuario eliminado");
                 oConexion.Close();
