@@ -763,7 +763,10 @@ namespace Controles
                 g.DrawImage(img, x, y, w, h); // draw image with specified dimensions
                 g.Flush(); // make sure all drawing operations are complete
 
-                return Icon.FromHandle(square.GetHicon()); // convert bitmap to icon and return
+                Icon icono = Icon.FromHandle(square.GetHicon()); // convert bitmap to icon
+                g.Dispose();
+                square.Dispose();
+                return icono;
 
             }
 
@@ -2891,6 +2894,7 @@ namespace Controles
                 bool devuelve = false;
                 string sql = "DELETE FROM LOG WHERE ID>0";
                 Funciones.Datos.EjecutaProceso(sql);
+                devuelve = Funciones.Datos.ValorConsulta("SELECT COUNT(ID) FROM LOG") == "0";
                 return devuelve;
             }
 

@@ -23,9 +23,9 @@ namespace Controles.SeleccionBD
         {
             Application.DoEvents();
 
-            // If the DATOS folder is missing, GetFiles throws here, outside the per-file try.
+            // If the DATOS folder is missing, no file is listed.
             System.IO.DirectoryInfo di = new System.IO.DirectoryInfo(Funciones.Archivos.DirectorioAplicacion() + @"DATOS");
-            System.IO.FileInfo[] finfo = di.GetFiles("*.DAT");
+            System.IO.FileInfo[] finfo = di.Exists ? di.GetFiles("*.DAT") : new System.IO.FileInfo[0];
             Application.DoEvents();
 
             string fich;
