@@ -63,7 +63,7 @@ namespace Controles
             Description("Obtiene o establece el tipo de archivos de la apertura"),
             DefaultValue("*")
         ]
-        private string extensionTipo;
+        private string extensionTipo = "*";
         public string _ExtensionTipo
         {
             get { return extensionTipo; }
@@ -98,7 +98,7 @@ namespace Controles
             Description("Obtiene o establece la descripción de archivos de la apertura"),
             DefaultValue("Todos los archivos")
         ]
-        private string extensionDescripcion;
+        private string extensionDescripcion = "Todos los archivos";
         public string _ExtensionDescripcion
         {
             get { return extensionDescripcion; }
@@ -170,7 +170,7 @@ namespace Controles
         [
             Category("_FenveVan"),
             Description("Obtiene o establece la disponibilidad de la caja de texto"),
-            DefaultValue(false)
+            DefaultValue(true)
         ]
         public bool _Enabled
         {

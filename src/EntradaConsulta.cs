@@ -344,7 +344,7 @@ namespace Controles
 
         private bool numerico;
         [Description("Determina si el campo es de clavenumérico")]
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         [Category("_FenveVan")]
         public bool _Numerico
         {

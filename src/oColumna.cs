@@ -17,7 +17,7 @@ public class oColumna
     #region Variables privadas
     private oColumna.TipoDato tipo;
     private int ancho;
-    private bool  visible;
+    private bool  visible = true;
     private string  textoAyuda;
     private string  textoCabecera;
     private string campo;
@@ -65,9 +65,6 @@ public class oColumna
         set { ancho = value; }
     }
 
-    /// <summary>
-    /// The parameterless constructor leaves visible false even though the declared default is true.
-    /// </summary>
     [DefaultValue(true)]
     public bool Visible
     {

@@ -1,3 +1,5 @@
+using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -26,12 +28,18 @@ namespace Controles.Tests
         }
 
         [Theory]
-        [InlineData(EntradaArchivo.TipoApertura.ABRIR, "a.txt", true, "Antes Despues ")]
-        [InlineData(EntradaArchivo.TipoApertura.GUARDAR, "nuevo.txt", false, "Antes Despues ")]
-        [InlineData(EntradaArchivo.TipoApertura.ABRIR, null, false, "Antes Cancelar Despues ")]
-        public void EntradaArchivoPoneLaRutaElegida(EntradaArchivo.TipoApertura tipo, string nombre, bool existe, string eventos)
+        [InlineData(EntradaArchivo.TipoApertura.ABRIR, "a.txt", true, "Antes Despues ", "Textos(*.txt)")]
+        [InlineData(EntradaArchivo.TipoApertura.GUARDAR, "nuevo.txt", false, "Antes Despues ", "Textos(*.txt)")]
+        [InlineData(EntradaArchivo.TipoApertura.ABRIR, null, false, "Antes Cancelar Despues ", "Textos(*.txt)")]
+        [InlineData(EntradaArchivo.TipoApertura.ABRIR, "b.pdf", true, "Antes Despues ", "Todos los archivos(*.*)")]
+        public void EntradaArchivoPoneLaRutaElegida(EntradaArchivo.TipoApertura tipo, string nombre, bool existe, string eventos, string filtro)
         {
-            EntradaArchivo archivo = new EntradaArchivo { _TipoApertura = tipo, _ExtensionTipo = "txt", _ExtensionDescripcion = "Textos", _Valor = "previo" };
+            EntradaArchivo archivo = new EntradaArchivo { _TipoApertura = tipo, _Valor = "previo" };
+            if (filtro.StartsWith("Textos"))
+            {
+                archivo._ExtensionTipo = "txt";
+                archivo._ExtensionDescripcion = "Textos";
+            }
             string lanzados = "";
             archivo.__AntesDeAbrir += (s, e) => lanzados += "Antes ";
             archivo.__DespuesDeCancelar += (s, e) => lanzados += "Cancelar ";
@@ -41,8 +49,10 @@ namespace Controles.Tests
                 Archivo(nombre);
             using (Form f = Teclado.Anfitrion(archivo))
             {
+                string mostrado = null;
                 Prueba.AlAbrirse(d =>
                 {
+                    mostrado = d.Controls.OfType<ComboBox>().First().Text;
                     if (nombre == null) d.Close();
                     else Teclado.ElegirArchivo(d, ruta);
                 });
@@ -50,7 +60,25 @@ namespace Controles.Tests
                 Assert.Equal(ruta, archivo._Valor);
                 Assert.Equal(existe, archivo._ExisteArchivo());
                 Assert.Equal(eventos, lanzados);
+                Assert.Equal(filtro, mostrado);
             }
+        }
+
+        /// <summary>El diseñador y el XmlSerializer guardan solo lo que difiere del DefaultValue; se carga en una instancia nueva</summary>
+        [Theory]
+        [InlineData(typeof(EntradaArchivo), "_Enabled", false)]
+        [InlineData(typeof(EntradaConsulta), "_Numerico", true)]
+        [InlineData(typeof(oColumna), "Visible", true)]
+        [InlineData(typeof(oColumnaDetalle), "Visible", true)]
+        public void ElValorGuardadoSeRecuperaAlCargar(Type tipo, string propiedad, bool valor)
+        {
+            PropertyDescriptor p = TypeDescriptor.GetProperties(tipo)[propiedad];
+            object guardado = Activator.CreateInstance(tipo);
+            p.SetValue(guardado, valor);
+            object cargado = Activator.CreateInstance(tipo);
+            if (p.ShouldSerializeValue(guardado))
+                p.SetValue(cargado, p.GetValue(guardado));
+            Assert.Equal(valor, p.GetValue(cargado));
         }
 
         [Fact]
