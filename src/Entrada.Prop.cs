@@ -167,7 +167,7 @@ namespace Controles
 					if (value != null && value != Funciones.CadenaVacia())
 					{
 						//redondeamos
-						String valorNuevo = Convert.ToString(Math.Round(Convert.ToDouble(value), this._Decimales));
+						String valorNuevo = Convert.ToString(Math.Round(Convert.ToDouble(value), this._Decimales, MidpointRounding.AwayFromZero));
 
 						//comprobamos que tenga el número de ceros indicados y en caso contrario rellenamos con ceros
 						if (valorNuevo.IndexOf(',') >= 0)
@@ -449,8 +449,9 @@ namespace Controles
 			set
 			{
 				obligatorio = value;
-				// Any assignment, including false, paints the box light yellow.
-				this.Caja.BackColor = System.Drawing.Color.LightYellow;
+				// Only true paints the box light yellow; after false the next Leave sets the colour.
+				if (value)
+					this.Caja.BackColor = System.Drawing.Color.LightYellow;
 			}
 		}
 		[DefaultValue(Tipo.MAESTRO), Description("Devuelve o establece si pertenece a registros del MAESTRO o del DETALLE")]
@@ -485,8 +486,10 @@ namespace Controles
 			set
 			{
 				campoClave = value;
-				// Any assignment, including false, applies the yellow background, the bold font
-				// and width 50. Setting _Ancho afterwards overrides that width.
+				// Only true applies the yellow background, the bold font and width 50. Setting
+				// _Ancho afterwards overrides that width.
+				if (!value)
+					return;
 				this.Caja.BackColor = System.Drawing.Color.Yellow;
 				System.Drawing.Font fuenteNegrita = new System.Drawing.Font(this.Font, System.Drawing.FontStyle.Bold);
 				this.Caja.Font = fuenteNegrita;

@@ -541,14 +541,14 @@ namespace Controles
 						}
 
 					//Se está introduciendo día, mes y año
-					if (this._Valor.Length == 6)
+					if (this._Valor.Length == 6 && this._Valor.IndexOf('/') < 0)
 					{
 						// Six digits are read as ddmmyy in the 2000s, so "120524" becomes
-						// "12/05/2024".
+						// "12/05/2024". Text with slashes ("1/5/24") is left to the parse below.
 						this._Valor = this._Valor.Substring(0, 2) + "/" + this._Valor.Substring(2, 2) + "/20" + this._Valor.Substring(4, 2);
 					}
 					//hay que pasar la cadena a estilo fecha real para comprobar EN FORMATO CORTO
-					if (this._Valor.Length == 8)
+					if (this._Valor.Length == 8 && this._Valor.IndexOf('/') < 0)
 						this._Valor = this._Valor.Substring(0, 2) + "/" + this._Valor.Substring(2, 2) + "/" + this._Valor.Substring(4, 4);
 
 					//hay que pasar la cadena a estilo fecha real para comprobar, EN FORMATO LARGO
@@ -579,7 +579,7 @@ namespace Controles
 					String valorNuevo = Funciones.CadenaVacia();
 					try
 					{
-						valorNuevo = Convert.ToString(Math.Round(Convert.ToDouble(this._Valor), this._Decimales));
+						valorNuevo = Convert.ToString(Math.Round(Convert.ToDouble(this._Valor), this._Decimales, MidpointRounding.AwayFromZero));
 					}
 					catch (Exception err)
 					{
@@ -677,6 +677,7 @@ namespace Controles
 				// "-1" from the calendar means no date was chosen, so the value is left unchanged.
 				if (Calendario.Fecha != "-1")
 					this._Valor = Calendario.Fecha;
+				Calendario.Dispose();
 			}
 		}
 

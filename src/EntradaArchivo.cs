@@ -221,12 +221,15 @@ namespace Controles
             set
             {
                 mayusculas = value;
-                // The casing only changes when the value is true. Setting it to false leaves the
-                // previous casing in place, and of _Mayusculas and _Minusculas whichever is set to
-                // true last wins.
+                // Setting it to false returns upper-case casing to normal; of _Mayusculas and
+                // _Minusculas whichever is set to true last wins.
                 if (mayusculas)
                 {
                     Caja.CharacterCasing = CharacterCasing.Upper;
+                }
+                else if (Caja.CharacterCasing == CharacterCasing.Upper)
+                {
+                    Caja.CharacterCasing = CharacterCasing.Normal;
                 }
             }
         }

@@ -145,7 +145,7 @@ namespace Controles
             get { return Funciones.AMayusculas( this.etiqueta.Text); }
             set
             {
-                if (this.etiqueta.Text == null)
+                if (value == null)
                 {
                     this.etiqueta.Text = Funciones.CadenaVacia();
                     redibuja();

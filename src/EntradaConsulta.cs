@@ -646,6 +646,7 @@ namespace Controles
                         catch (Exception ex2)
                         {
                             Funciones.Log.InsertarError("EntradaConsulta.recalcula", ex2.Message);
+                            miConexion.Close();
                         }
                     }
 

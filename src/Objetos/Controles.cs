@@ -360,17 +360,18 @@ Uri(Funciones.Concatenar(Funciones.Archivos.LeeCarpetaDocumentos(),"\\", _Prefij
             {
                 Funciones.Log.InsertarError("EntradaPDF.BotonAbrir_Click", ex.Message);
             }
+            proceso.Dispose();
         }
 
         /// <summary>
-        /// For the default 250x266 size, the label becomes 200 wide and the viewer 250 by 287,
-        /// starting at y 20.
+        /// For the default 250x266 size, the label becomes 200 wide and the viewer 250 wide,
+        /// reaching from its top (y 20) down to the bottom of the control's client area.
         /// </summary>
         private void EntradaPDF_Resize(object sender, EventArgs e)
         {
             etiqueta.Width = this.Width - 50;
             visor.Width = this.Width ;
-            visor.Height = this.Height + 21;
+            visor.Height = this.ClientSize.Height - visor.Top;
         }
     }
 
