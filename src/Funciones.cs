@@ -99,7 +99,7 @@ namespace Controles
         public static void DesglosarFechaTexto(string Fecha, ref int Dia, ref int Mes, ref int Ano) 
         {
             //TRATO COMO TEXTO TODO PARA ACORTARLO A 10
-            if (Convert.ToString(Fecha).Trim().Length > 10) 
+            if (Fecha.Trim().Length > 10) 
             {
                 Fecha = Fecha.Substring(0, 10);
             }
@@ -368,7 +368,7 @@ namespace Controles
                     if (Funciones.AMayusculas(nodoactual.Ficha) == NombreCompletoFormulario) 
                     {
                         string nameSpace = System.Reflection.Assembly.GetExecutingAssembly().GetName().Name;
-                        string ClassFormulario = nameSpace + "." + Convert.ToString(nodoactual.Ficha);
+                        string ClassFormulario = nameSpace + "." + nodoactual.Ficha;
                         Type type = Type.GetType(ClassFormulario);
                         Form Formulariopedido = (Form)Activator.CreateInstance(type);
                         Formulariopedido.Text = nodoactual.TituloVentana;
@@ -929,7 +929,7 @@ namespace Controles
             {
                 try 
                 {
-                    string directorio = Convert.ToString(System.Threading.Thread.GetDomain().BaseDirectory);
+                    string directorio = System.Threading.Thread.GetDomain().BaseDirectory;
                     return directorio;
                 }
                 catch (Exception e) 
@@ -1044,7 +1044,7 @@ namespace Controles
                 try 
                 {
                     string directorioactual, documentos;
-                    directorioactual = Convert.ToString(System.Threading.Thread.GetDomain().BaseDirectory);
+                    directorioactual = System.Threading.Thread.GetDomain().BaseDirectory;
                     documentos = Concatenar(directorioactual, "documentos");
                     return documentos;
                 }
@@ -1065,7 +1065,7 @@ namespace Controles
                 try 
                 {
                     string directorioactual, documentos;
-                    directorioactual = Convert.ToString(System.Threading.Thread.GetDomain().BaseDirectory);
+                    directorioactual = System.Threading.Thread.GetDomain().BaseDirectory;
                     documentos = Concatenar(directorioactual, "\\imagenes");
                     return documentos;
                 }
@@ -1903,7 +1903,7 @@ namespace Controles
                             int posicion = VCampo2.IndexOf(Funciones.VSep, 0);
                             string campo = VCampo2.Substring(0, posicion);
                             string valor = VCampo2.Substring(posicion + 1, VCampo2.Length - posicion - 1);
-                            sqlitecom.Parameters.Add(new SQLiteParameter(Convert.ToString(campo), valor));
+                            sqlitecom.Parameters.Add(new SQLiteParameter(campo, valor));
                         }
                         conexion.Open();
                         sqlitecom.ExecuteNonQuery();
