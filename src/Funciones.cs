@@ -1237,24 +1237,24 @@ namespace Controles
             public static void GuardaCampoImagen(string tabla, string nombrecampo, int id, byte[] img) 
             {
                 string sql1;
-                SQLiteParameter firstname;
+                SQLiteParameter parametro;
 
                 sql1 = "UPDATE " + tabla + " SET " + nombrecampo + "=@0 WHERE ID=" + Convert.ToString(id);
-                firstname = new SQLiteParameter("@0", System.Data.DbType.Binary);
-                firstname.Value = img;
-                EjecutaProceso(sql1, firstname);
+                parametro = new SQLiteParameter("@0", System.Data.DbType.Binary);
+                parametro.Value = img;
+                EjecutaProceso(sql1, parametro);
             }
 
             public static void BorraCampoImagen(string tabla, string nombrecampo, int id) 
             {
                 byte[] img = null;
                 string sql1;
-                SQLiteParameter firstname;
+                SQLiteParameter parametro;
 
                 sql1 = "UPDATE " + tabla + " SET " + nombrecampo + "=@0 WHERE ID=" + Convert.ToString(id);
-                firstname = new SQLiteParameter("@0", System.Data.DbType.Binary);
-                firstname.Value = img;
-                EjecutaProceso(sql1, firstname);
+                parametro = new SQLiteParameter("@0", System.Data.DbType.Binary);
+                parametro.Value = img;
+                EjecutaProceso(sql1, parametro);
             }
 
             public static byte[] LeeCampoImagen(string tabla, string nombrecampo, int id) 
@@ -1885,10 +1885,10 @@ namespace Controles
                     try 
                     {
                         string campos = CadenaVacia();
-                        foreach (string VCampo2 in camposyvalores) 
+                        foreach (string campoyvalor in camposyvalores) 
                         {
-                            int posicion = VCampo2.IndexOf(Funciones.VSep, 0);
-                            string campo = VCampo2.Substring(0, posicion);
+                            int posicion = campoyvalor.IndexOf(Funciones.VSep, 0);
+                            string campo = campoyvalor.Substring(0, posicion);
                             campos = campos + campo + "=@" + campo + ",";
                         }
 
@@ -1898,11 +1898,11 @@ namespace Controles
                         sql = Concatenar("UPDATE ", tabla, " SET ", campos, " WHERE ID=", valorclave);
                         SQLiteCommand sqlitecom = new SQLiteCommand(sql, conexion);
 
-                        foreach (string VCampo2 in camposyvalores) 
+                        foreach (string campoyvalor in camposyvalores) 
                         {
-                            int posicion = VCampo2.IndexOf(Funciones.VSep, 0);
-                            string campo = VCampo2.Substring(0, posicion);
-                            string valor = VCampo2.Substring(posicion + 1, VCampo2.Length - posicion - 1);
+                            int posicion = campoyvalor.IndexOf(Funciones.VSep, 0);
+                            string campo = campoyvalor.Substring(0, posicion);
+                            string valor = campoyvalor.Substring(posicion + 1, campoyvalor.Length - posicion - 1);
                             sqlitecom.Parameters.Add(new SQLiteParameter(campo, valor));
                         }
                         conexion.Open();
