@@ -294,8 +294,7 @@ namespace Controles
             {
                 try 
                 {
-                    int p = Cadena.IndexOf(Caracter, PosicionInicial);
-                    return p;
+                    return Cadena.IndexOf(Caracter, PosicionInicial);
                 }
                 catch (Exception e) 
                 {
@@ -929,8 +928,7 @@ namespace Controles
             {
                 try 
                 {
-                    string directorio = System.Threading.Thread.GetDomain().BaseDirectory;
-                    return directorio;
+                    return System.Threading.Thread.GetDomain().BaseDirectory;
                 }
                 catch (Exception e) 
                 {
@@ -1043,10 +1041,9 @@ namespace Controles
             {
                 try 
                 {
-                    string directorioactual, documentos;
+                    string directorioactual;
                     directorioactual = System.Threading.Thread.GetDomain().BaseDirectory;
-                    documentos = Concatenar(directorioactual, "documentos");
-                    return documentos;
+                    return Concatenar(directorioactual, "documentos");
                 }
                 catch (Exception e) 
                 {
@@ -1064,10 +1061,9 @@ namespace Controles
             {
                 try 
                 {
-                    string directorioactual, documentos;
+                    string directorioactual;
                     directorioactual = System.Threading.Thread.GetDomain().BaseDirectory;
-                    documentos = Concatenar(directorioactual, "\\imagenes");
-                    return documentos;
+                    return Concatenar(directorioactual, "\\imagenes");
                 }
                 catch (Exception e) 
                 {
@@ -1147,7 +1143,6 @@ namespace Controles
 
             public static string MinutosXKilometro(double distancia, int horas, int minutos, int segundos) 
             {
-                string minxkm = CadenaVacia();
                 double minkmcalculo = 0;
                 int tsegundos = (horas * 3600) + (minutos * 60) + segundos;
                 minkmcalculo = Math.Round(Convert.ToDouble(tsegundos) / distancia) / 60;
@@ -1155,8 +1150,7 @@ namespace Controles
                 double nminkm = Math.Truncate(minkmcalculo);
                 double nsegkm = Math.Round((minkmcalculo - nminkm) * 60);
 
-                minxkm = Valoraciones.FormatoEntero(Valoraciones.Valorar(nminkm), 2) + ":" + Valoraciones.FormatoEntero(Valoraciones.Valorar(nsegkm), 2);
-                return minxkm;
+                return Valoraciones.FormatoEntero(Valoraciones.Valorar(nminkm), 2) + ":" + Valoraciones.FormatoEntero(Valoraciones.Valorar(nsegkm), 2);
             }
         }
 
@@ -1682,14 +1676,9 @@ namespace Controles
             /// <returns></returns>
             public static string DevuelveCadenaConexionDinamica(bool EsLocal, string archivo, string ip) 
             {
-                string cadena;
                 try 
                 {
-                    cadena = CadenaVacia();
-                    string cadenalocal;
-                    cadenalocal = Concatenar("Data Source=", archivo.Replace('\\', System.IO.Path.DirectorySeparatorChar), ";Version=3;New=False;Compress=True;Pooling=True;");
-                    cadena = cadenalocal;
-                    return cadena;
+                    return Concatenar("Data Source=", archivo.Replace('\\', System.IO.Path.DirectorySeparatorChar), ";Version=3;New=False;Compress=True;Pooling=True;");
                 }
                 catch (Exception e) 
                 {
@@ -1788,7 +1777,6 @@ namespace Controles
             /// <returns></returns>
             public static string UltimoIndice(string tabla) 
             {
-                string devuelve = "1";
                 string sql;
                 int temp;
                 sql = Concatenar("SELECT ", tabla, ".ID FROM ", tabla, " ORDER BY ", tabla, ".ID DESC");
@@ -1802,8 +1790,7 @@ namespace Controles
                 {
                     temp++;
                 }
-                devuelve = Convert.ToString(temp);
-                return devuelve;
+                return Convert.ToString(temp);
             }
 
             public static string ValorCampo(string tabla, string codigo, string campo) 
@@ -1825,11 +1812,9 @@ namespace Controles
 
             public static string ValorCampo(string tabla, string campocodigo, string valorcodigo, string campo) 
             {
-                string Final = CadenaVacia();
                 string sql;
                 sql = Concatenar("SELECT ", tabla, ".", campo, " FROM ", tabla, " WHERE ", tabla, ".", campocodigo, "=", valorcodigo);
-                Final = ValorConsulta(sql);
-                return Final;
+                return ValorConsulta(sql);
 
             }
 
