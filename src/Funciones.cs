@@ -2084,7 +2084,7 @@ namespace Controles
             /// <returns></returns>
             public static int AnoActual() 
             {
-                return Convert.ToInt32(DateTime.Now.Year);
+                return DateTime.Now.Year;
             }
 
 
@@ -2110,13 +2110,13 @@ namespace Controles
                     //CUANDO VIENE UNA FECHA tipo "20121010"
                     if (Texto.Length == 8) 
                     {
-                        devuelve = Concatenar(Convert.ToString(Texto).Substring(0, 4), "-", Convert.ToString(Texto).Substring(4, 2), "-", Convert.ToString(Texto).Substring(6, 2));
+                        devuelve = Concatenar(Texto.Substring(0, 4), "-", Texto.Substring(4, 2), "-", Texto.Substring(6, 2));
                     }
 
                     //CUANDO VIENE UNA FECHA tipo "10/10/2012"
                     if (Texto.Length == 10) 
                     {
-                        devuelve = Concatenar(Convert.ToString(Texto).Substring(6, 4), "-", Convert.ToString(Texto).Substring(3, 2), "-", Convert.ToString(Texto).Substring(0, 2));
+                        devuelve = Concatenar(Texto.Substring(6, 4), "-", Texto.Substring(3, 2), "-", Texto.Substring(0, 2));
                     }
 
                     return devuelve;
@@ -2277,7 +2277,7 @@ namespace Controles
             /// <returns></returns>
             public static int MesActual() 
             {
-                return Convert.ToInt32(DateTime.Now.Month);
+                return DateTime.Now.Month;
             }
 
             ///DevuelveUltimosNMeses
