@@ -3877,15 +3877,15 @@ namespace Controles
                             {
                                 //EXPORTAMOS A EXCEL
                                 string tipodocumento = Funciones.CadenaVacia();
-                                string primero = Funciones.CadenaVacia();
+                                string titulo = Funciones.CadenaVacia();
                                 SaveFileDialog filedialog = new SaveFileDialog();
                                 string Tipo = Funciones.CadenaVacia();
 
                                 Tipo = "Excel";
                                 tipodocumento = "Documento de excel|*.xls";
-                                primero = "Guardar como documento de Ms-Excel";
+                                titulo = "Guardar como documento de Ms-Excel";
                                 filedialog.Filter = tipodocumento;
-                                filedialog.Title = primero;
+                                filedialog.Title = titulo;
                                 filedialog.ShowDialog();
 
                                 if (filedialog.FileName != Funciones.CadenaVacia()) 
@@ -3968,15 +3968,15 @@ namespace Controles
                             {
                                 //EXPORTAMOS A PDF
                                 string tipodocumento = Funciones.CadenaVacia();
-                                string primero = Funciones.CadenaVacia();
+                                string titulo = Funciones.CadenaVacia();
                                 SaveFileDialog filedialog = new SaveFileDialog();
                                 string Tipo = Funciones.CadenaVacia();
 
                                 Tipo = "PDF";
                                 tipodocumento = "Documento PDF|*.pdf";
-                                primero = "Guardar como documento PDF";
+                                titulo = "Guardar como documento PDF";
                                 filedialog.Filter = tipodocumento;
-                                filedialog.Title = primero;
+                                filedialog.Title = titulo;
                                 filedialog.ShowDialog();
 
                                 if (filedialog.FileName != Funciones.CadenaVacia()) 
