@@ -2173,15 +2173,13 @@ namespace Controles
             {
                 try 
                 {
-                    string devuelve = CadenaVacia();
                     string Texto = Convert.ToString(Fecha);
                     if (Texto.Length > 10) 
                     {
                         Texto = Texto.Substring(0, 10);
                     }
 
-                    devuelve = Texto;
-                    return devuelve;
+                    return Texto;
                 }
                 catch (Exception e) 
                 {
@@ -2557,11 +2555,9 @@ namespace Controles
             /// <returns></returns>
             public static bool EsNumerico(object Expresion) 
             {
-                bool isNum;
                 double retNum;
 
-                isNum = Double.TryParse(Convert.ToString(Expresion), System.Globalization.NumberStyles.Any, System.Globalization.NumberFormatInfo.InvariantInfo, out retNum);
-                return isNum;
+                return Double.TryParse(Convert.ToString(Expresion), System.Globalization.NumberStyles.Any, System.Globalization.NumberFormatInfo.InvariantInfo, out retNum);
             }
             /// <summary>
             /// Formatea una fecha para que tenga un formato de fecha real (no simple texto).
@@ -2890,10 +2886,8 @@ namespace Controles
             /// <returns></returns>
             public static int NumeroRegistros() 
             {
-                int Final = 0;
                 string sql = "SELECT COUNT(ID) FROM LOG";
-                Final = Funciones.Valoraciones.Valorar(Funciones.Datos.ValorConsulta(sql));
-                return Final;
+                return Funciones.Valoraciones.Valorar(Funciones.Datos.ValorConsulta(sql));
             }
 
             /// <summary>
