@@ -747,7 +747,7 @@ namespace Controles
 												{
 													// Decimal commas become points for storage. Line 774
 													// turns them back before parsing.
-													Valores[indice]=System.Convert.ToString(oEntrada._Valor).Replace(",",".");
+													Valores[indice]=oEntrada._Valor.Replace(",",".");
 													Tipos[indice]="R";
 												}
 												else
@@ -770,7 +770,7 @@ namespace Controles
 														Tipos[indice]="E";
 													}											
 													if (error==false)
-														Valores[indice]=System.Convert.ToString(oEntrada._Valor);
+														Valores[indice]=oEntrada._Valor;
 												}
 												
 												indice++;
@@ -835,7 +835,7 @@ namespace Controles
 		      	{
 					bool correcto=true;
 				  	if (correcto==true)
-				    		cad+=Convert.ToString(Campos[a])+"=@"+Campos[a] + ",";
+				    		cad+=Campos[a]+"=@"+Campos[a] + ",";
 		     	}
 				// Drops the trailing comma. With no saved fields the string is empty and Substring
 				// throws.
@@ -1030,7 +1030,7 @@ namespace Controles
 												Campos[indice]=oEntrada._Columna;
 												if (oEntrada._TipoDato==Entrada.TipoDato.REAL || oEntrada._TipoDato==Entrada.TipoDato.MONEDA)
 												{
-													Valores[indice]=Convert.ToString(oEntrada._Valor).Replace(",",".");
+													Valores[indice]=oEntrada._Valor.Replace(",",".");
 													Tipos[indice]="R";
 												}
 												else
@@ -1052,7 +1052,7 @@ namespace Controles
 													}
 													
 													if (error==false)
-														Valores[indice]=Convert.ToString(oEntrada._Valor);
+														Valores[indice]=oEntrada._Valor;
 												}
 												
 												indice++;
@@ -1122,7 +1122,7 @@ namespace Controles
 						bool correcto=true;
 			      	
 				      	if (correcto==true)
-				      		cad+=Convert.ToString(Campos[a])+"=@"+Campos[a] + ",";
+				      		cad+=Campos[a]+"=@"+Campos[a] + ",";
 			     	}
 					cad=cad.Substring(0,cad.Length-1);
 
@@ -1285,7 +1285,7 @@ namespace Controles
 											
 											if (oEntrada._TipoDato==Entrada.TipoDato.REAL || oEntrada._TipoDato==Entrada.TipoDato.MONEDA)
 											{
-												valores[indice]=System.Convert.ToString(oEntrada._Valor).Replace(",",".");
+												valores[indice]=oEntrada._Valor.Replace(",",".");
 												Tipos[indice]="R";
 											}
 											else if( oEntrada._TipoDato==Entrada.TipoDato.FECHA)
@@ -1306,7 +1306,7 @@ namespace Controles
 												if (esCero)
 													valores[indice]="0";
 												else										
-											  		valores[indice]=System.Convert.ToString(oEntrada._Valor);
+											  		valores[indice]=oEntrada._Valor;
 											}									
 									        	indice++;
 										}
@@ -1504,7 +1504,7 @@ namespace Controles
 										campos[indice]=oEntrada._Columna;
 										if (oEntrada._TipoDato==Entrada.TipoDato.REAL || oEntrada._TipoDato==Entrada.TipoDato.MONEDA)
 										{
-											valores[indice]=System.Convert.ToString(oEntrada._Valor).Replace(",",".");
+											valores[indice]=oEntrada._Valor.Replace(",",".");
 											Tipos[indice]="R";
 										}
 										else if (oEntrada._TipoDato==Entrada.TipoDato.FECHA)
@@ -1525,7 +1525,7 @@ namespace Controles
 											if (esCero)
 												valores[indice]="0";
 											else										
-										  		valores[indice]=Convert.ToString(oEntrada._Valor);
+										  		valores[indice]=oEntrada._Valor;
 										}									
 							        	indice++;
 
