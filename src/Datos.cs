@@ -833,9 +833,7 @@ namespace Controles
 				// "NOMBRE=@NOMBRE,PRECIO=@PRECIO,".
 				for(a=0;a<=indice-1;a++) 
 		      	{
-					bool correcto=true;
-				  	if (correcto==true)
-				    		cad+=Campos[a]+"=@"+Campos[a] + ",";
+					cad+=Campos[a]+"=@"+Campos[a] + ",";
 		     	}
 				// Drops the trailing comma. With no saved fields the string is empty and Substring
 				// throws.
@@ -1119,10 +1117,7 @@ namespace Controles
 					string cad=Funciones.CadenaVacia();
 					for(int a=0;a<=indice-1;a++) 
 			      	{
-						bool correcto=true;
-			      	
-				      	if (correcto==true)
-				      		cad+=Campos[a]+"=@"+Campos[a] + ",";
+						cad+=Campos[a]+"=@"+Campos[a] + ",";
 			     	}
 					cad=cad.Substring(0,cad.Length-1);
 
