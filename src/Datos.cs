@@ -463,10 +463,9 @@ namespace Controles
 					if (VariablesGlobales.GuardarLog)
 						Funciones.Log.Inserta(_Usuario,_NombreTabla,Funciones.Red.ObtenerIp(),"BORRADO: ID="+valor);
 				
-					SQLiteConnection cn=conexion;
 					// The table and column names are concatenated into the SQL text. Only the key
 					// value travels as a parameter, named after the key column.
-					SQLiteCommand micomando = new SQLiteCommand("DELETE FROM " + _NombreTabla + " WHERE " + columna + " =@" + columna,cn);
+					SQLiteCommand micomando = new SQLiteCommand("DELETE FROM " + _NombreTabla + " WHERE " + columna + " =@" + columna,conexion);
 
 					SQLiteParameter parametro = new SQLiteParameter();
 					parametro.ParameterName = columna;
@@ -607,10 +606,9 @@ namespace Controles
 						Funciones.Log.Inserta(_Usuario, DevuelveNombreTablaDetalle(Indice) , Funciones.Red.ObtenerIp(),"BORRADO: ID="+valor);				
 				
 				
-					SQLiteConnection cn=conexion;
 					// The table and column names are concatenated into the SQL text. Only the key
 					// value is passed as a parameter.
-					SQLiteCommand micomando = new SQLiteCommand("DELETE FROM " + DevuelveNombreTablaDetalle(Indice) + " WHERE " + columna + " =@" + columna,cn);
+					SQLiteCommand micomando = new SQLiteCommand("DELETE FROM " + DevuelveNombreTablaDetalle(Indice) + " WHERE " + columna + " =@" + columna,conexion);
 
 					SQLiteParameter parametro = new SQLiteParameter();
 					parametro.ParameterName = columna;
@@ -852,8 +850,7 @@ namespace Controles
 					consulta="UPDATE "+ _NombreTabla + " SET " + cad + " WHERE " + columnaPrimeraBD + " =@ID";
 					// This must run before the UPDATE, or an unsaved new ID would match no row.
 					_InsertaClavePrevia(_NombreTabla, valorClave);
-					SQLiteConnection cn=conexion;
-					SQLiteCommand micomando = new SQLiteCommand(consulta,cn);
+					SQLiteCommand micomando = new SQLiteCommand(consulta,conexion);
 				
 					// Proceso de los parámetros
 					SQLiteParameter parametro = new SQLiteParameter();
@@ -1127,8 +1124,7 @@ namespace Controles
 						Funciones.Log.Inserta(_Usuario, _NombreTabla, Funciones.Red.ObtenerIp(), "MODIFICACION"+": ID="+valorClave);				
 
 					string consulta="UPDATE " + DevuelveNombreTablaDetalle(Indice) + " SET " + cad + " WHERE " + columnaClave + " =@ID";
-					SQLiteConnection cn=conexion;
-					SQLiteCommand micomando = new SQLiteCommand(consulta,cn);
+					SQLiteCommand micomando = new SQLiteCommand(consulta,conexion);
 
 					// Proceso de los parámetros
 					SQLiteParameter parametro = new SQLiteParameter();
@@ -1378,8 +1374,7 @@ namespace Controles
 
 					string consulta="INSERT INTO " + _NombreTabla + a1 + " VALUES" + b1 ;
 				
-					SQLiteConnection cn=conexion;
-					SQLiteCommand micomando = new SQLiteCommand(consulta,cn);
+					SQLiteCommand micomando = new SQLiteCommand(consulta,conexion);
 					for(int a=0;a<=indice-1;a++) 
 			      	{
 						SQLiteParameter parametro = new SQLiteParameter();
@@ -1599,8 +1594,7 @@ namespace Controles
 
 					string consulta="INSERT INTO " + DevuelveNombreTablaDetalle(Indice) + a1 + " VALUES" + b1 ;
 				
-					SQLiteConnection cn=conexion;
-					SQLiteCommand micomando = new SQLiteCommand(consulta,cn);
+					SQLiteCommand micomando = new SQLiteCommand(consulta,conexion);
 					for(int a=0;a<=indice-1;a++) 
 			      	{
 						SQLiteParameter parametro = new SQLiteParameter();
