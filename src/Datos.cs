@@ -1658,8 +1658,7 @@ namespace Controles
 		/// </summary>
 		public void _Busca(int codigo)
 		{
-			int indice=bindingSource1.Find("ID",codigo);
-			bindingSource1.Position=indice;
+			bindingSource1.Position=bindingSource1.Find("ID",codigo);
 		}
 		
 		public void _AnteriorDetalle()
