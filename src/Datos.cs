@@ -676,8 +676,8 @@ namespace Controles
 			string[] Valores=new string[50];
 			string[] Tipos=new string[50];
 			
-			// Despite the name, this is a space. It only separates words in the message.
-			const string C_SALTODELINEA=" ";
+			// It only separates words in the message.
+			const string C_ESPACIO=" ";
 			string validageneral=Funciones.CadenaVacia();
 			string valida=Funciones.CadenaVacia();
 			int posicion=bindingSource1.Position;
@@ -713,7 +713,7 @@ namespace Controles
 										{
 											if (oEntrada._Valor!=Funciones.CadenaVacia() && oEntrada._Valor!="0")
 											{
-												valida=C_SALTODELINEA;
+												valida=C_ESPACIO;
 												Funciones.Pantalla.MuestraMensaje(oEntrada._TextoBloqueo);
 											}
 										}
@@ -721,7 +721,7 @@ namespace Controles
 									  	// Comprueba que el campo no esté vacío en un caso obligatorio
 								      	if ((oEntrada._Obligatorio==true) && (oEntrada._Valor==Funciones.CadenaVacia())) 
 								      	{
-								      		validageneral="El campo" + C_SALTODELINEA + "'" + oEntrada._Titulo + "' " + "ha de rellenarse";
+								      		validageneral="El campo" + C_ESPACIO + "'" + oEntrada._Titulo + "' " + "ha de rellenarse";
 								      		Funciones.Pantalla.MuestraMensaje(validageneral);
 								      	}
 
@@ -788,7 +788,7 @@ namespace Controles
 									      	// Comprueba que el campo no esté vacío en un caso obligatorio
 								      		if ((oEntradaConsulta._Obligatorio==true) && (oEntradaConsulta._Valor==Funciones.CadenaVacia())) 
 								      		{
-								      			validageneral="El campo" + C_SALTODELINEA + "'" + oEntradaConsulta._Titulo + "' " + "ha de rellenarse";
+								      			validageneral="El campo" + C_ESPACIO + "'" + oEntradaConsulta._Titulo + "' " + "ha de rellenarse";
 								      			Funciones.Pantalla.MuestraMensaje(validageneral);
 								      		}
 										
@@ -959,7 +959,7 @@ namespace Controles
 			string[] Valores=new string[50];
 			string[] Tipos=new string[50];
 			
-			const string C_SALTODELINEA=" ";
+			const string C_ESPACIO=" ";
 			string validageneral=Funciones.CadenaVacia();
 			string valida=Funciones.CadenaVacia();
 			string columnaClave=Funciones.CadenaVacia();
@@ -996,7 +996,7 @@ namespace Controles
 										// Only lock fields of this detail index block the save.
 										if (oEntrada._Valor!=Funciones.CadenaVacia() && oEntrada._Valor!="0" && oEntrada._IndiceBarraDetalle==Indice)
 										{
-											valida=C_SALTODELINEA;
+											valida=C_ESPACIO;
 											Funciones.Pantalla.MuestraMensaje(oEntrada._TextoBloqueo);
 										}
 									}
@@ -1004,7 +1004,7 @@ namespace Controles
 									// Comprueba que el campo no esté vacío en un caso obligatorio
 									if ((oEntrada._Obligatorio==true) && (oEntrada._Valor==Funciones.CadenaVacia()) && oEntrada._IndiceBarraDetalle==Indice) 
 									{
-										validageneral="El campo" + C_SALTODELINEA + "'" + oEntrada._Columna + "' " + "ha de rellenarse";
+										validageneral="El campo" + C_ESPACIO + "'" + oEntrada._Columna + "' " + "ha de rellenarse";
 										Funciones.Pantalla.MuestraMensaje(validageneral);
 									}
 									
@@ -1064,7 +1064,7 @@ namespace Controles
 						      			// Comprueba que el campo no esté vacío en un caso obligatorio
 								      	if ((oEntradaConsulta._Obligatorio==true) && (oEntradaConsulta._Valor==Funciones.CadenaVacia())) 
 								      	{
-								      		validageneral="El campo" + C_SALTODELINEA + "'" + oEntradaConsulta._Titulo + "' " + "ha de rellenarse";
+								      		validageneral="El campo" + C_ESPACIO + "'" + oEntradaConsulta._Titulo + "' " + "ha de rellenarse";
 								      		Funciones.Pantalla.MuestraMensaje(validageneral);
 								      	}
 							      				      	
@@ -1225,7 +1225,7 @@ namespace Controles
 			// Fires before validation, as in _Actualizar.
 			LanzaAntesDeGuardar(null);
 			
-			const string C_SALTODELINEA=" ";
+			const string C_ESPACIO=" ";
 			
 			Solapa oSolapa;
 			Entrada oEntrada;
@@ -1258,7 +1258,7 @@ namespace Controles
 										{
 											if (oEntrada._Valor!=Funciones.CadenaVacia() && oEntrada._Valor!="0")
 											{
-												valida=C_SALTODELINEA;
+												valida=C_ESPACIO;
 												Funciones.Pantalla.MuestraMensaje(oEntrada._TextoBloqueo);
 											}
 										}
@@ -1266,7 +1266,7 @@ namespace Controles
 									  	// Comprueba que el campo no esté vacío en un caso obligatorio
 							      		if ((oEntrada._Obligatorio==true) && (oEntrada._Valor==Funciones.CadenaVacia()) && oEntrada._Tipo==Entrada.Tipo.MAESTRO) 
 							      		{
-							    			validageneral="El campo" + C_SALTODELINEA + "'" + oEntrada._Columna + "' " + "ha de rellenarse";
+							    			validageneral="El campo" + C_ESPACIO + "'" + oEntrada._Columna + "' " + "ha de rellenarse";
 							      			Funciones.Pantalla.MuestraMensaje(validageneral);
 							      		}
 							
@@ -1312,7 +1312,7 @@ namespace Controles
 											// Comprueba que el campo no esté vacío en un caso obligatorio
 						      				if ((oEntradaConsulta._Obligatorio==true) && (oEntradaConsulta._Valor==Funciones.CadenaVacia())) 
 						      				{
-						      					validageneral="El campo" + C_SALTODELINEA + "'" + oEntradaConsulta._Titulo + "' " + "ha de rellenarse";
+						      					validageneral="El campo" + C_ESPACIO + "'" + oEntradaConsulta._Titulo + "' " + "ha de rellenarse";
 						      					Funciones.Pantalla.MuestraMensaje(validageneral);
 						      				}
 											campos[indice]=oEntradaConsulta._Columna;
@@ -1446,7 +1446,7 @@ namespace Controles
 			string[] Tipos=new string[50];
 			string validageneral=Funciones.CadenaVacia();
 
-			const string C_SALTODELINEA=" ";
+			const string C_ESPACIO=" ";
 			
 			foreach (Control c in _Formulario.Controls)
 			{
@@ -1479,7 +1479,7 @@ namespace Controles
 										{
 											if (oEntrada._Valor!=Funciones.CadenaVacia() && oEntrada._Valor!="0")
 											{
-												valida=C_SALTODELINEA;
+												valida=C_ESPACIO;
 												Funciones.Pantalla.MuestraMensaje(oEntrada._TextoBloqueo);
 											}
 										}
@@ -1487,7 +1487,7 @@ namespace Controles
 										// Comprueba que el campo no esté vacío en un caso obligatorio
 							      		if ((oEntrada._Obligatorio==true) && (oEntrada._Valor==Funciones.CadenaVacia())) 
 							      		{
-							      			validageneral="El campo" + C_SALTODELINEA + "'" + oEntrada._Columna + "' " + "ha de rellenarse";
+							      			validageneral="El campo" + C_ESPACIO + "'" + oEntrada._Columna + "' " + "ha de rellenarse";
 							      			Funciones.Pantalla.MuestraMensaje(validageneral);
 							      		}										
 
@@ -1533,7 +1533,7 @@ namespace Controles
 						      			// Comprueba que el campo no esté vacío en un caso obligatorio
 								      	if ((oEntradaConsulta._Obligatorio==true) && (oEntradaConsulta._Valor==Funciones.CadenaVacia())) 
 								      	{
-								      		validageneral="El campo" + C_SALTODELINEA + "'" + oEntradaConsulta._Titulo + "' " + "ha de rellenarse";
+								      		validageneral="El campo" + C_ESPACIO + "'" + oEntradaConsulta._Titulo + "' " + "ha de rellenarse";
 								      		Funciones.Pantalla.MuestraMensaje(validageneral);
 								      	}
 							      				      	
