@@ -400,7 +400,7 @@ namespace Controles
 		public void _Borrar()
 		{
 			int posicion=bindingSource1.Position;
-			string valorDetalle=Funciones.CadenaVacia();
+			string columnaDetalle=Funciones.CadenaVacia();
 			// Row count minus one, taken before the delete. 0 means the record being deleted is
 			// the only one.
 			int contadorDatos=bindingSource1.Count-1;
@@ -442,7 +442,7 @@ namespace Controles
 					else if (oEntrada._EsClaveDetalle==true)
 					{
 						// Later overwritten by the lookup-input pass when detail rows exist.
-						valorDetalle=oEntrada._Columna;
+						columnaDetalle=oEntrada._Columna;
 					}
 				}
 			}
@@ -484,12 +484,12 @@ namespace Controles
 							
 								if (oEntradaConsulta._Tipo==EntradaConsulta.Tipo.DETALLE && oEntradaConsulta._EsClaveDetalle==true)
 								{
-									valorDetalle=oEntradaConsulta._Columna;
+									columnaDetalle=oEntradaConsulta._Columna;
 									// The same command is reused, so its parameter named after the
 									// master key column still carries the master key value. Each
 									// detail table is matched on its detail key column against that
 									// value.
-									micomando.CommandText="DELETE FROM " + DevuelveNombreTablaDetalle(oEntradaConsulta._IndiceBarraDetalle) + " WHERE " + valorDetalle +  "=@"+ columna;
+									micomando.CommandText="DELETE FROM " + DevuelveNombreTablaDetalle(oEntradaConsulta._IndiceBarraDetalle) + " WHERE " + columnaDetalle +  "=@"+ columna;
 									// With an empty master key, no detail delete runs.
 									if (valor!=Funciones.CadenaVacia())
 										micomando.ExecuteNonQuery();
