@@ -751,23 +751,22 @@ namespace Controles
 												else
 												{
 													// Cualquier otro se analiza
-													bool error=false;
+													bool tratado=false;
 													if (oEntrada._TipoDato==Entrada.TipoDato.FECHA)
 													{
-														// error is only a "handled" flag here. Dates and
-														// integers keep their raw text.
-														error=true;
+														// Dates and integers keep their raw text.
+														tratado=true;
 														Valores[indice]=oEntrada._Valor;
 														Tipos[indice]="F";
 													}
 													
 													if (oEntrada._TipoDato==Entrada.TipoDato.ENTERO)
 													{
-														error=true;
+														tratado=true;
 														Valores[indice]=oEntrada._Valor;
 														Tipos[indice]="E";
 													}											
-													if (error==false)
+													if (tratado==false)
 														Valores[indice]=oEntrada._Valor;
 												}
 												
@@ -1031,22 +1030,22 @@ namespace Controles
 												else
 												{
 													// Cualquier otro se analiza
-													bool error=false;
+													bool tratado=false;
 													if (oEntrada._TipoDato==Entrada.TipoDato.FECHA)
 													{
-														error=true;
+														tratado=true;
 														Valores[indice]=oEntrada._Valor;
 														Tipos[indice]="F";
 													}
 													
 													if (oEntrada._TipoDato==Entrada.TipoDato.ENTERO)
 													{
-														error=true;
+														tratado=true;
 														Valores[indice]=oEntrada._Valor;
 														Tipos[indice]="E";
 													}
 													
-													if (error==false)
+													if (tratado==false)
 														Valores[indice]=oEntrada._Valor;
 												}
 												
