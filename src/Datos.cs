@@ -743,7 +743,7 @@ namespace Controles
 												Campos[indice]=oEntrada._Columna;
 												if (oEntrada._TipoDato==Entrada.TipoDato.REAL || oEntrada._TipoDato==Entrada.TipoDato.MONEDA)
 												{
-													// Decimal commas become points for storage. Line 774
+													// Decimal commas become points for storage. The parameter loop
 													// turns them back before parsing.
 													Valores[indice]=oEntrada._Valor.Replace(",",".");
 													Tipos[indice]="R";
