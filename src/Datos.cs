@@ -1869,9 +1869,9 @@ namespace Controles
 			// Sorting by TabIndex makes the SELECT column order follow the form's tab order.
 			campos.Sort(new System.Comparison<Controles.Objetos.campoFormulario>(Controles.Objetos.campoFormulario.ordenarPorCodigo));
 			
-			foreach (Controles.Objetos.campoFormulario miel in campos)
+			foreach (Controles.Objetos.campoFormulario campo in campos)
 			{
-				_consulta1=_consulta1 + miel.Columna + ",";
+				_consulta1=_consulta1 + campo.Columna + ",";
 			}
 			
 			// Removes the trailing comma. With no columns, "SELECT " loses its final space.
@@ -2020,9 +2020,9 @@ namespace Controles
 			
 			campos.Sort(new System.Comparison<Controles.Objetos.campoFormulario>(Controles.Objetos.campoFormulario.ordenarPorCodigo));
 			
-			foreach (Controles.Objetos.campoFormulario miel in campos)
+			foreach (Controles.Objetos.campoFormulario campo in campos)
 			{
-				_consulta=_consulta + miel.Columna + ",";
+				_consulta=_consulta + campo.Columna + ",";
 			}
 			
 			_consulta=_consulta.Substring(0,_consulta.Length-1);
