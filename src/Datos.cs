@@ -1682,7 +1682,7 @@ namespace Controles
 		/// </summary>
 		public string _devuelveConsulta1()
 		{
-			int AviInt=0;
+			int posicion=0;
 			int contadorTablas=0;
 			string Auxiliar1=Funciones.CadenaVacia();
 			string _consulta1=Funciones.CadenaVacia();
@@ -1721,12 +1721,12 @@ namespace Controles
 						// If the lookup query text contains the column name, the join table is
 						// taken from that point in the text. Otherwise _NombreTablaLectura is
 						// searched for and an alias A to J is used.
-						AviInt=oEntradaConsulta._Consulta.IndexOf(oEntradaConsulta._Columna);
+						posicion=oEntradaConsulta._Consulta.IndexOf(oEntradaConsulta._Columna);
 						
 						// Comprueba que se ha encontrado la palabra ID
 						
 						bool encuentraId=false;
-						if (AviInt==-1)
+						if (posicion==-1)
 						{
 						
 							if (oEntradaConsulta._NombreTablaLectura!=Funciones.CadenaVacia())
@@ -1735,7 +1735,7 @@ namespace Controles
 								{
 									encuentraId=true;
 									contadorTablas++;
-									AviInt=oEntradaConsulta._Consulta.IndexOf(oEntradaConsulta._NombreTablaLectura);
+									posicion=oEntradaConsulta._Consulta.IndexOf(oEntradaConsulta._NombreTablaLectura);
 								}
 							}
 						}
@@ -1751,16 +1751,16 @@ namespace Controles
 								// least 7 after the prefix.
 								if (Funciones.AMayusculas(oEntradaConsulta._NombreTablaLectura).Substring(0,3)=="AUX")
 								{
-									Auxiliar1="AUX"+oEntradaConsulta._Consulta.Substring(AviInt,oEntradaConsulta._Consulta.Length-AviInt);
+									Auxiliar1="AUX"+oEntradaConsulta._Consulta.Substring(posicion,oEntradaConsulta._Consulta.Length-posicion);
 									Auxiliar1=Funciones.AMayusculas(Auxiliar1);
 									if (Auxiliar1.Substring(3,4)!="TIPO")
 										Auxiliar1=Auxiliar1.Replace("AUX","AUXTIPO");
 								}
 								else
-									Auxiliar1=oEntradaConsulta._Consulta.Substring(AviInt,oEntradaConsulta._Consulta.Length-AviInt);
+									Auxiliar1=oEntradaConsulta._Consulta.Substring(posicion,oEntradaConsulta._Consulta.Length-posicion);
 							}
 							else
-								Auxiliar1=oEntradaConsulta._Consulta.Substring(AviInt,oEntradaConsulta._Consulta.Length-AviInt);
+								Auxiliar1=oEntradaConsulta._Consulta.Substring(posicion,oEntradaConsulta._Consulta.Length-posicion);
 						}
 						
 						
@@ -1892,7 +1892,7 @@ namespace Controles
 		/// </summary>
 		public string _devuelveConsultaDetalle(int IndiceBarraDetalle)
 		{
-			int AviInt=0;
+			int posicion=0;
 			int contadorTablas=0;
 			string Auxiliar1=Funciones.CadenaVacia();
 			string _consulta=Funciones.CadenaVacia();
@@ -1924,11 +1924,11 @@ namespace Controles
 					if (oEntradaConsulta._Tipo==EntradaConsulta.Tipo.DETALLE && oEntradaConsulta._IndiceBarraDetalle==IndiceBarraDetalle)
 					{
 						campos.Add(new Controles.Objetos.campoFormulario(oEntradaConsulta.TabIndex,DevuelveNombreTablaDetalle(IndiceBarraDetalle) + "."+oEntradaConsulta._Columna));
-						AviInt=oEntradaConsulta._Consulta.IndexOf(oEntradaConsulta._Columna);
+						posicion=oEntradaConsulta._Consulta.IndexOf(oEntradaConsulta._Columna);
 
 						// Comprueba que se ha encontrado la palabra ID
 						bool encuentraId=false;
-						if (AviInt==-1)
+						if (posicion==-1)
 						{
 						
 							if (oEntradaConsulta._NombreTablaLectura!=Funciones.CadenaVacia())
@@ -1937,7 +1937,7 @@ namespace Controles
 								{
 									encuentraId=true;
 									contadorTablas++;
-									AviInt=oEntradaConsulta._Consulta.IndexOf(oEntradaConsulta._NombreTablaLectura);
+									posicion=oEntradaConsulta._Consulta.IndexOf(oEntradaConsulta._NombreTablaLectura);
 								}
 							}
 						}
@@ -1949,16 +1949,16 @@ namespace Controles
 						{
 							if (Funciones.AMayusculas(oEntradaConsulta._NombreTablaLectura).Substring(0,3)=="AUX")
 							{
-								Auxiliar1="AUX"+oEntradaConsulta._Consulta.Substring(AviInt,oEntradaConsulta._Consulta.Length-AviInt);
+								Auxiliar1="AUX"+oEntradaConsulta._Consulta.Substring(posicion,oEntradaConsulta._Consulta.Length-posicion);
 								Auxiliar1=Funciones.AMayusculas(Auxiliar1);
 								if (Auxiliar1.Substring(3,4)!="TIPO")
 									Auxiliar1=Auxiliar1.Replace("AUX","AUXTIPO");
 							}
 							else
-								Auxiliar1=oEntradaConsulta._Consulta.Substring(AviInt,oEntradaConsulta._Consulta.Length-AviInt);
+								Auxiliar1=oEntradaConsulta._Consulta.Substring(posicion,oEntradaConsulta._Consulta.Length-posicion);
 						}
 						else
-							Auxiliar1=oEntradaConsulta._Consulta.Substring(AviInt,oEntradaConsulta._Consulta.Length-AviInt);
+							Auxiliar1=oEntradaConsulta._Consulta.Substring(posicion,oEntradaConsulta._Consulta.Length-posicion);
 
 						if (encuentraId)
 						{
