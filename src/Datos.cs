@@ -2469,26 +2469,22 @@ namespace Controles
 		/// </summary>
 		public string _ultimo()
 		{
-			string resultado="1";
 			string consulta;
 			int aux;
 			consulta="SELECT ID FROM " + _NombreTabla + " ORDER BY ID DESC";
 			aux=Funciones.Valoraciones.Valorar(Funciones.Datos.ValorConsulta(consulta));
 			aux++;			
-			resultado=Convert.ToString(aux);
-			return resultado;
+			return Convert.ToString(aux);
 		}
 		
 		public string _ultimodetalle(int indiceDetalle)
 		{
-			string resultado="1";
 			string consulta;
 			int aux;
 			consulta="SELECT ID FROM " + DevuelveNombreTablaDetalle(indiceDetalle) + " ORDER BY ID DESC";
 			aux=Funciones.Valoraciones.Valorar(Funciones.Datos.ValorConsulta(consulta));
 			aux++;			
-			resultado=Convert.ToString(aux);
-			return resultado;
+			return Convert.ToString(aux);
 		}
 				
 		public void _nuevo()
