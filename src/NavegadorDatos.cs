@@ -166,10 +166,10 @@ private bool RecorreFormulario()
                         // Recorre los controles de cada página y comprueba el tipo
                         foreach (Control subctl in myTabPage.Controls)
                         {
-                            bool noEsClase = false;
+                            bool esEntrada = false;
                             if (subctl.GetType() == typeof(Entrada))
                             {
-                                noEsClase = true;
+                                esEntrada = true;
                                 Entrada txt = (Entrada)subctl;
                                 // Focusing each entry in turn gives it a chance to run its own
                                 // leave and validation logic. The save handler relies on this
@@ -187,7 +187,7 @@ private bool RecorreFormulario()
                                 }
                             }
 
-                            if (!noEsClase)
+                            if (!esEntrada)
                             {
                                 if (subctl.GetType() == typeof(EntradaConsulta))
                                 {
