@@ -136,7 +136,7 @@ public bool _VisibleBuscar
 /// </summary>
 private bool RecorreFormulario()
 {
-    bool foco = false;
+    bool tieneClave = false;
     // Starts as a fresh unparented Control, so it is never null. When no Entrada has _EsFoco, the
     // final Focus call targets this placeholder.
     Control ctlFocus = new Control();
@@ -183,7 +183,7 @@ private bool RecorreFormulario()
 
                                 if (txt._CampoClave == true && txt._Valor != Funciones.CadenaVacia())
                                 {
-                                    foco = true;
+                                    tieneClave = true;
                                 }
                             }
 
@@ -207,7 +207,7 @@ private bool RecorreFormulario()
         ctlFocus.Focus();
     }
 
-    return foco;
+    return tieneClave;
 }
 
         [DefaultValue(false)]
