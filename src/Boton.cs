@@ -30,7 +30,7 @@ namespace Controles
 			RELOJ,CALENDARIO,CARPETILLA,USUARIOS,PLANIFICACION,APAGAR,MONITOR,CAJA,CARPETA,LAPIZ,RAR,TXT,USB
 		};
 		/// <summary>
-		/// The event is backed by the private delegate b. Click handlers attached to the inner
+		/// The event is backed by the private delegate alPulsar. Click handlers attached to the inner
 		/// button never reach outside code; only handlers added to __AlPulsar run when the button
 		/// is clicked.
 		/// </summary>
@@ -38,19 +38,19 @@ namespace Controles
 		public event System.EventHandler __AlPulsar
 		{
 			// Synchronized locks the instance while a handler is added or removed, so concurrent
-			// subscriptions cannot lose an update to b.
+			// subscriptions cannot lose an update to alPulsar.
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			add
 			{
-				b += value;
+				alPulsar += value;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			remove
 			{
-				b -= value;
+				alPulsar -= value;
 			}
 		}
-		private EventHandler b;
+		private EventHandler alPulsar;
 		private string textoBoton;
 		public System.Windows.Forms.ImageList ListaImagenes;
 		private Tipo tipoBoton;
@@ -399,9 +399,9 @@ namespace Controles
 
 		protected virtual void lanzaAlPulsar(System.EventArgs e)
 		{
-			// With no subscribers b is null, and the click is ignored.
-			if (b != null)
-				b(this,e);
+			// With no subscribers alPulsar is null, and the click is ignored.
+			if (alPulsar != null)
+				alPulsar(this,e);
 		}
 		
 		private void button1_Click(object sender, System.EventArgs e)
