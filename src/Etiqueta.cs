@@ -168,12 +168,12 @@ namespace Controles
 
                 // Position and size are captured when the panel is built and change only when it
                 // is rebuilt.
-                StringBuilder wi0 = new StringBuilder("Posición: ");
-                wi0.Append(txtCoc.Location);
-                StringBuilder wi = new StringBuilder("Tamaño: ");
-                wi.Append(txtCoc.Size);
-                items.Add(new DesignerActionTextItem(Convert.ToString(wi0), "Información"));
-                items.Add(new DesignerActionTextItem(Convert.ToString(wi), "Información"));
+                StringBuilder posicion = new StringBuilder("Posición: ");
+                posicion.Append(txtCoc.Location);
+                StringBuilder tamano = new StringBuilder("Tamaño: ");
+                tamano.Append(txtCoc.Size);
+                items.Add(new DesignerActionTextItem(Convert.ToString(posicion), "Información"));
+                items.Add(new DesignerActionTextItem(Convert.ToString(tamano), "Información"));
 
                 return items;
             }
