@@ -404,8 +404,8 @@ namespace Controles
 				{
 
 
-					// A typed point becomes a comma, but it is marked as handled, so the character
-					// is never inserted.
+					// A typed point becomes a comma. Whether it is inserted is decided below by
+					// _RealNegativo, as for any other allowed key.
 					if (e.KeyChar == '.')
 					{
 						//si se intenta introducir un punto...
