@@ -233,8 +233,7 @@ namespace Controles
         {
             //Ajuste automático del diseño de la entrada
             //centra el check
-            Point punto = new Point(etiqueta.Width / 2 - 6, 16);
-            check.Location = punto;
+            check.Location = new Point(etiqueta.Width / 2 - 6, 16);
 
             this.Width = etiqueta.Width;
 
