@@ -162,11 +162,11 @@ namespace Controles
             set { this.campoaVisualizar = value; }
             get { return this.campoaVisualizar; }
         }
-        private String segundaColumna;
+        private String nombreTablaLectura;
         public String _NombreTablaLectura
         {
-            set { this.segundaColumna = value; }
-            get { return this.segundaColumna; }
+            set { this.nombreTablaLectura = value; }
+            get { return this.nombreTablaLectura; }
         }
 
         private EntradaConsulta asociadohijo;
