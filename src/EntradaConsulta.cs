@@ -433,42 +433,42 @@ namespace Controles
         {            
             string valorEntrada = entrada.Text;
             string valorSalida = salida.Text;
-            Recursos.frmF12 coche = new Recursos.frmF12();
+            Recursos.frmF12 pantallaSeleccion = new Recursos.frmF12();
             //Cuando esta conectado a datos        
             if (this._ConectadoDatos)
             {
-                coche.aDatos = true;
+                pantallaSeleccion.aDatos = true;
                 if (_AsociadoPadre != null)
                 {
                     if (_AsociadoPadre._Valor != null && _AsociadoPadre._Valor != Funciones.CadenaVacia())
                     {
                         // The picker list is narrowed to rows whose parent column equals the
                         // parent's current value; an empty parent value shows the whole query.
-                        coche._CadenaSql = Funciones.Concatenar(_Consulta, " WHERE ", _AsociadoPadre._CampoAsociado, "=", LiteralSql(_AsociadoPadre._Valor));
+                        pantallaSeleccion._CadenaSql = Funciones.Concatenar(_Consulta, " WHERE ", _AsociadoPadre._CampoAsociado, "=", LiteralSql(_AsociadoPadre._Valor));
                     }
                     else
                     {
-                        coche._CadenaSql = _Consulta;
+                        pantallaSeleccion._CadenaSql = _Consulta;
                     }
                 }
                 else
                 {
-                    coche._CadenaSql = _Consulta;
+                    pantallaSeleccion._CadenaSql = _Consulta;
                 }
 
-                coche._CadenaConexion = VariablesGlobales.CadenaConexion;
-                coche.ShowDialog();
+                pantallaSeleccion._CadenaConexion = VariablesGlobales.CadenaConexion;
+                pantallaSeleccion.ShowDialog();
                 // A null columna1 means the dialog closed without a selection, so the values saved
                 // before opening it are put back.
-                if (coche.columna1 == null)
+                if (pantallaSeleccion.columna1 == null)
                 {
                     entrada.Text = valorEntrada;
                     salida.Text = valorSalida;
                 }
                 else
                 {
-                    entrada.Text = coche.columna1;
-                    salida.Text = coche.columna2;
+                    entrada.Text = pantallaSeleccion.columna1;
+                    salida.Text = pantallaSeleccion.columna2;
                     if (this._AsociadoHijo != null)
                     {
                         // Choosing a new value from the picker always resets the child, whether or
@@ -482,19 +482,19 @@ namespace Controles
             //cuando NO esta conectado a datos
             if (!this._ConectadoDatos)
             {
-                coche.aDatos = false;
-                coche.Tabla.DataSource = this._DatosManuales;
-                coche.ShowDialog();
+                pantallaSeleccion.aDatos = false;
+                pantallaSeleccion.Tabla.DataSource = this._DatosManuales;
+                pantallaSeleccion.ShowDialog();
                 //Ok
-                if (coche.columna1 == null)
+                if (pantallaSeleccion.columna1 == null)
                 {
                     entrada.Text = valorEntrada;
                     salida.Text = valorSalida;
                 }
                 else
                 {
-                    entrada.Text = coche.columna1;
-                    salida.Text = coche.columna2;
+                    entrada.Text = pantallaSeleccion.columna1;
+                    salida.Text = pantallaSeleccion.columna2;
                 }
             }//fin de la awebadura de no conectado a datos
 
