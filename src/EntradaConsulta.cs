@@ -554,7 +554,7 @@ namespace Controles
             String stemporal;
 
             //para saber si existe el registro
-            bool encuesta;
+            bool encontrado;
             bool loencontre;
 
             //Cuando esta conectado a datos
@@ -567,7 +567,7 @@ namespace Controles
                 Comando = new SQLiteCommand();
                 Comando.Connection = miConexion;
 
-                encuesta = false;
+                encontrado = false;
                 //hago la consulta
                 if (_Consulta != Funciones.CadenaVacia() && this.entrada.Text != Funciones.CadenaVacia())
                 {
@@ -597,7 +597,7 @@ namespace Controles
                         stemporal = "   ";
                         while (lector.Read())
                         {
-                            encuesta = true;
+                            encontrado = true;
                             stemporal = Convert.ToString(lector[1]);
                         }
                         salida.Text = stemporal;
@@ -636,7 +636,7 @@ namespace Controles
                             // with the real code and column 1 becomes the description.
                             if (lector.Read())
                             {
-                                encuesta = true;
+                                encontrado = true;
                                 entrada.Text = Convert.ToString(lector[0]);
                                 stemporal = Convert.ToString(lector[1]);
                             }
@@ -670,7 +670,7 @@ namespace Controles
 
                 //se supone que aqui todo ha sido un éxito, Ok
                 //Nos aseguramos que si el valor no existe en la tabla no lo devuelve
-                if (!encuesta)
+                if (!encontrado)
                 {
                     entrada.Text = Funciones.CadenaVacia();
                     salida.Text = "   ";
