@@ -77,7 +77,7 @@ namespace Controles.Usuarios
                 oConexion.Open();
                 string query = "SELECT USUARIO FROM USUARIOS WHERE USUARIO=@usuario";
                 SQLiteCommand cmd = new SQLiteCommand(query, oConexion);
-                cmd.Parameters.AddWithValue("@usuario", Convert.ToString(Usuario).Trim());
+                cmd.Parameters.AddWithValue("@usuario", Usuario.Trim());
                 SQLiteDataReader rdReader = cmd.ExecuteReader();
                 if (rdReader.Read() == true)
                 {ok = true;}
@@ -123,7 +123,7 @@ namespace Controles.Usuarios
                 oConexion.Open();
                 string query = "SELECT USUARIO FROM USUARIOS WHERE USUARIO=@usuario AND ADMINISTRADOR='*'";
                 SQLiteCommand cmd = new SQLiteCommand(query, oConexion);
-                cmd.Parameters.AddWithValue("@usuario", Convert.ToString(Usuario).Trim());
+                cmd.Parameters.AddWithValue("@usuario", Usuario.Trim());
                 return cmd.ExecuteScalar() != null;
             }
         }
