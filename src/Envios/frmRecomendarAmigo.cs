@@ -19,27 +19,27 @@ this.InitializeComponent();
 }
 private void Boton_Click(object sender, EventArgs e)
 {
-// Only the first failing check is reported: each later check runs only while flag is still false,
+// Only the first failing check is reported: each later check runs only while hayError is still false,
 // so the user sees one message at a time.
-bool flag = false;
+bool hayError = false;
 string text = Funciones.CadenaVacia();
 if (this.MiNombre._Valor == Funciones.CadenaVacia())
 {
-flag = true;
+hayError = true;
 text = "Debe incluir su propio nombre";
 }
-if (!flag && this.SuCorreo._Valor == Funciones.CadenaVacia())
+if (!hayError && this.SuCorreo._Valor == Funciones.CadenaVacia())
 {
-flag = true;
+hayError = true;
 text = "Debe indicar la dirección de correo de su amigo";
 }
 // Format is checked only after the address is known to be non-empty.
-if (!flag && !Funciones.Validacion.EsMail(this.SuCorreo._Valor))
+if (!hayError && !Funciones.Validacion.EsMail(this.SuCorreo._Valor))
 {
-flag = true;
+hayError = true;
 text = "Debe incluir direcciones de correo válidas";
 }
-if (flag)
+if (hayError)
 {
 Funciones.Pantalla.MuestraMensaje(text);
 }
