@@ -16,55 +16,6 @@ using Microsoft.Reporting.WinForms;
 using System.Web.Services;
 using System.Drawing.Drawing2D;
 
-namespace Controles.Objetos
-{
-    [Serializable]
-    public class Parametro
-    {
-        private string campo;
-        private string valor;
-        public Parametro(string _campo, string _valor)
-        {
-            Campo = _campo;
-            Valor = _valor;
-        }
-        public string Campo { get => campo; set => campo = value; }
-        public string Valor { get => valor; set => valor = value; }
-    }
-
-    [Serializable]
-    public class Palabra
-    {
-        public Palabra(string _espanol, string _ingles)
-        {
-            Espanol = _espanol;
-            Ingles = _ingles;
-        }
-        public string Espanol { get; set; }
-        public string Ingles { get; set; }
-    }
-
-
-    [Serializable]
-    public class oListado
-    {
-        private int codigo;
-        private string titulo;
-        private string nombreclase;
-        private string nombreArchivo;
-        public oListado(int _codigo, string _titulo, string _nombreclase, string _nombrearchivo)
-        {
-            Codigo = _codigo;
-            Titulo = _titulo;
-            NombreClase = _nombreclase;
-            nombreArchivo = _nombrearchivo;
-        }
-        public int Codigo { get => codigo; set => codigo = value; }
-        public string Titulo { get => titulo; set => titulo = value; }
-        public string NombreClase { get => nombreclase; set => nombreclase = value; }
-        public string NombreArchivo { get => nombreArchivo; set => nombreArchivo = value; }
-    }
-}
 namespace Controles
 {
     #region EntradaPDF
