@@ -184,7 +184,7 @@ namespace Controles
 		/// </summary>
 		public class ControlActionList : DesignerActionList
 		{
-			private Boton txtCoc;
+			private Boton componente;
 			private DesignerActionUIService designerActionUISvc = null;
 
 			/// <summary>
@@ -193,9 +193,9 @@ namespace Controles
 			/// <param name="component">Destination control</param>
 			public ControlActionList(IComponent component) : base(component)
 			{
-				// txtCoc is null if the component is not a Boton, and every property below would
+				// componente is null if the component is not a Boton, and every property below would
 				// then throw.
-				txtCoc = component as Boton;
+				componente = component as Boton;
 				designerActionUISvc =
 				GetService(typeof(DesignerActionUIService)) as DesignerActionUIService;
 			}
@@ -208,14 +208,14 @@ namespace Controles
 			{
 				get
 				{
-					return txtCoc._TextoBoton;
+					return componente._TextoBoton;
 				}
 				set
 				{
 					// Setting through the PropertyDescriptor, not the property directly, lets the
 					// designer record the change for undo and for serialization into the form's
 					// code.
-					GetPropertyByName("_TextoBoton").SetValue(txtCoc, value);
+					GetPropertyByName("_TextoBoton").SetValue(componente, value);
 					// The panel is refreshed so the smart-tag fields show the new value.
 					// designerActionUISvc is null if the service is unavailable, and this call
 					// would then throw.
@@ -226,11 +226,11 @@ namespace Controles
 			{
 				get
 				{
-					return txtCoc._AyudaContextual;
+					return componente._AyudaContextual;
 				}
 				set
 				{
-					GetPropertyByName("_AyudaContextual").SetValue(txtCoc, value);
+					GetPropertyByName("_AyudaContextual").SetValue(componente, value);
 					designerActionUISvc.Refresh(Component);
 				}
 			}
@@ -242,11 +242,11 @@ namespace Controles
 			{
 				get
 				{
-					return txtCoc._TipoBoton;
+					return componente._TipoBoton;
 				}
 				set
 				{
-					GetPropertyByName("_TipoBoton").SetValue(txtCoc, value);
+					GetPropertyByName("_TipoBoton").SetValue(componente, value);
 					designerActionUISvc.Refresh(Component);
 				}
 			}
@@ -258,7 +258,7 @@ namespace Controles
 			/// <returns>Identificador de la propiedad</returns>
 			private PropertyDescriptor GetPropertyByName(String propName)
 			{
-				PropertyDescriptor prop = TypeDescriptor.GetProperties(txtCoc)[propName];
+				PropertyDescriptor prop = TypeDescriptor.GetProperties(componente)[propName];
 				if (prop == null)
 				{
 					// The name must match a public property of Boton exactly; a renamed property
@@ -286,9 +286,9 @@ namespace Controles
 				// Position and size are captured when the list is built, for example "Posición:
 				// {X=0,Y=0}", and are only as current as the last refresh.
 				System.Text.StringBuilder sb1 = new System.Text.StringBuilder("Posición: ");
-				sb1.Append(txtCoc.Location);
+				sb1.Append(componente.Location);
 				System.Text.StringBuilder sb2 = new System.Text.StringBuilder("Tamaño: ");
-				sb2.Append(txtCoc.Size);
+				sb2.Append(componente.Size);
 				items.Add(new DesignerActionTextItem(Convert.ToString(sb1), "Información"));
 				items.Add(new DesignerActionTextItem(Convert.ToString(sb2), "Información"));
 

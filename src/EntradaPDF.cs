@@ -63,7 +63,7 @@ namespace Controles
         }
         public class ControlActionList : DesignerActionList
         {
-            private EntradaPDF txtCoc;
+            private EntradaPDF componente;
 
             /// <summary>
             /// The UI context for managing dsigner actions on this component.
@@ -74,7 +74,7 @@ namespace Controles
             public ControlActionList(IComponent component)
                 : base(component)
             {
-                this.txtCoc = component as EntradaPDF;
+                this.componente = component as EntradaPDF;
 
                 this.designerActionUISvc =
                     GetService(typeof(DesignerActionUIService))
@@ -87,14 +87,14 @@ namespace Controles
             {
                 get
                 {
-                    return txtCoc._Titulo;
+                    return componente._Titulo;
                 }
                 set
                 {
                     // Setting through the PropertyDescriptor, not the property itself, lets the
                     // designer record the change. Refresh then redraws the smart tag panel with
                     // the new value.
-                    GetPropertyByName("_Titulo").SetValue(this.txtCoc,
+                    GetPropertyByName("_Titulo").SetValue(this.componente,
                     value);
                     this.designerActionUISvc.Refresh(this.Component);
                 }
@@ -106,11 +106,11 @@ namespace Controles
             {
                 get
                 {
-                    return txtCoc._Valor;
+                    return componente._Valor;
                 }
                 set
                 {
-                    GetPropertyByName("_Valor").SetValue(this.txtCoc,
+                    GetPropertyByName("_Valor").SetValue(this.componente,
                     value);
                     this.designerActionUISvc.Refresh(Component);
                 }
@@ -119,11 +119,11 @@ namespace Controles
             {
                 get
                 {
-                    return this.txtCoc._Entrada;
+                    return this.componente._Entrada;
                 }
                 set
                 {
-                    GetPropertyByName("_Entrada").SetValue(this.txtCoc,
+                    GetPropertyByName("_Entrada").SetValue(this.componente,
                     value);
                     this.designerActionUISvc.Refresh(Component);
                 }
@@ -136,7 +136,7 @@ namespace Controles
             private PropertyDescriptor GetPropertyByName(String propName)
             {
                 PropertyDescriptor prop;
-                prop = TypeDescriptor.GetProperties(this.txtCoc)[propName];
+                prop = TypeDescriptor.GetProperties(this.componente)[propName];
                 // Property names are passed as strings, so renaming _Titulo, _Valor or _Entrada on
                 // the control makes these setters throw.
                 if (null == prop)
@@ -174,10 +174,10 @@ namespace Controles
                 // Position and size are captured when the items are built, so the text reflects
                 // the control at the moment the panel is populated.
                 StringBuilder location = new StringBuilder("Posición: ");
-                location.Append(txtCoc.Location);
+                location.Append(componente.Location);
 
                 StringBuilder size = new StringBuilder("Tamaño: ");
-                size.Append(txtCoc.Size);
+                size.Append(componente.Size);
 
                 items.Add(new DesignerActionTextItem(
                    Convert.ToString(location),
@@ -261,7 +261,7 @@ Uri(Funciones.Concatenar(Funciones.Archivos.LeeCarpetaDocumentos(),"\\", _Prefij
 
             }
         }
-        private void Imagen_Load(object sender, EventArgs e)
+        private void EntradaPDF_Load(object sender, EventArgs e)
         {
             lblError.Visible = false;
         }

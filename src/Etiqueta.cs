@@ -106,15 +106,15 @@ namespace Controles
 
         public class ControlActionList : DesignerActionList
         {
-            private Etiqueta txtCoc;
+            private Etiqueta componente;
 
             private DesignerActionUIService designerActionUISvc;
 
             public ControlActionList(IComponent component)
                 : base(component)
             {
-                // The cast uses "as", so txtCoc is null if the component is not an Etiqueta.
-                txtCoc = component as Etiqueta;
+                // The cast uses "as", so componente is null if the component is not an Etiqueta.
+                componente = component as Etiqueta;
                 designerActionUISvc = GetService(typeof(DesignerActionUIService)) as DesignerActionUIService;
             }
 
@@ -127,14 +127,14 @@ namespace Controles
             {
                 get
                 {
-                    return txtCoc._Titulo;
+                    return componente._Titulo;
                 }
                 set
                 {
                     // Setting through the PropertyDescriptor, not the property itself, lets the
                     // designer record the change. Refresh then redraws the panel with the new
                     // value.
-                    GetPropertyByName("_Titulo").SetValue(txtCoc, value);
+                    GetPropertyByName("_Titulo").SetValue(componente, value);
                     designerActionUISvc.Refresh(this.Component);
                 }
             }
@@ -149,7 +149,7 @@ namespace Controles
             {
                 PropertyDescriptor prop;
 
-                prop = TypeDescriptor.GetProperties(txtCoc)[propName];
+                prop = TypeDescriptor.GetProperties(componente)[propName];
                 if (prop == null)
                     throw new ArgumentException("Propiedad del TxtCoc no encontrado!", propName);
                 else
@@ -169,9 +169,9 @@ namespace Controles
                 // Position and size are captured when the panel is built and change only when it
                 // is rebuilt.
                 StringBuilder posicion = new StringBuilder("Posición: ");
-                posicion.Append(txtCoc.Location);
+                posicion.Append(componente.Location);
                 StringBuilder tamano = new StringBuilder("Tamaño: ");
-                tamano.Append(txtCoc.Size);
+                tamano.Append(componente.Size);
                 items.Add(new DesignerActionTextItem(Convert.ToString(posicion), "Información"));
                 items.Add(new DesignerActionTextItem(Convert.ToString(tamano), "Información"));
 

@@ -1072,7 +1072,7 @@ if (tlsNuevo.Text == "Nuevo")
 
         public class ControlActionList : DesignerActionList
         {
-            private NavegadorDatos txtCoc;
+            private NavegadorDatos componente;
             private DesignerActionUIService designerActionUISvc;
 
             /// <summary>
@@ -1082,7 +1082,7 @@ if (tlsNuevo.Text == "Nuevo")
             public ControlActionList(IComponent component)
                 : base(component)
             {
-                this.txtCoc = component as NavegadorDatos;
+                this.componente = component as NavegadorDatos;
                 //get a reference to the DesignerActionUIService so that the
                 //control can be refreshed if a change is made to a control property
 
@@ -1095,7 +1095,7 @@ if (tlsNuevo.Text == "Nuevo")
             {
                 get
                 {
-                    return txtCoc._Datos;
+                    return componente._Datos;
                 }
                 // Setting through the property descriptor instead of directly keeps the change
                 // visible to the designer, so it is serialized and can be undone. The refresh then
@@ -1103,7 +1103,7 @@ if (tlsNuevo.Text == "Nuevo")
                 set
                 {
                     //look up the property from the type descriptor
-                    GetPropertyByName("_Datos").SetValue(txtCoc, value);
+                    GetPropertyByName("_Datos").SetValue(componente, value);
                     //refresh the control
                     designerActionUISvc.Refresh(Component);
                 }
@@ -1112,12 +1112,12 @@ if (tlsNuevo.Text == "Nuevo")
             {
                 get
                 {
-                    return txtCoc._Tipo;
+                    return componente._Tipo;
                 }
                 set
                 {
                     //look up the property from the type descriptor
-                    GetPropertyByName("_Tipo").SetValue(txtCoc, value);
+                    GetPropertyByName("_Tipo").SetValue(componente, value);
                     //refresh the control
                     designerActionUISvc.Refresh(Component);
                 }
@@ -1129,7 +1129,7 @@ if (tlsNuevo.Text == "Nuevo")
                 // Fails fast with ArgumentException when the name does not match a public
                 // property, for example after renaming _Datos or _Tipo without updating these
                 // strings.
-                PropertyDescriptor prop = TypeDescriptor.GetProperties(txtCoc)[propName];
+                PropertyDescriptor prop = TypeDescriptor.GetProperties(componente)[propName];
                 if (prop == null)
                 {
                     throw new ArgumentException("Propiedad del componente no encontrado!", propName);
@@ -1161,9 +1161,9 @@ if (tlsNuevo.Text == "Nuevo")
                 // Position and size are snapshots taken when the panel is built. They change only
                 // when the panel is refreshed.
                 StringBuilder sb = new StringBuilder("Posición: ");
-                sb.Append(txtCoc.Location);
+                sb.Append(componente.Location);
                 StringBuilder sb2 = new StringBuilder("Tamaño: ");
-                sb2.Append(txtCoc.Size);
+                sb2.Append(componente.Size);
                 col.Add(new DesignerActionTextItem(Convert.ToString(sb), "Información"));
                 col.Add(new DesignerActionTextItem(Convert.ToString(sb2), "Información"));
                 return col;
