@@ -346,7 +346,7 @@ namespace Controles.Pantallas
             this.MinimizeBox = false;
             this.Name = "frmErrores";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Load += new System.EventHandler(this.frmBasicoDatos_Load);
+            this.Load += new System.EventHandler(this.frmErrores_Load);
             this.solapa1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.tablaListado1)).EndInit();
             this.tabPage1.ResumeLayout(false);

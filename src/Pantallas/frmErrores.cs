@@ -16,7 +16,7 @@ namespace Controles.Pantallas
             InitializeComponent();
         }
         //---------------------------------------------------------------------
-        private void frmBasicoDatos_Load(object sender, EventArgs e)
+        private void frmErrores_Load(object sender, EventArgs e)
         {
 
             // Runs on Load, once InitializeComponent has pointed datos1 at table ERRORES, key ID

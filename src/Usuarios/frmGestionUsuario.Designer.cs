@@ -171,7 +171,7 @@ namespace Controles.Usuarios
             this.Name = "frmGestionUsuario";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Gestión de usuarios";
-            this.Load += new System.EventHandler(this.frmBasicoDatos_Load);
+            this.Load += new System.EventHandler(this.frmGestionUsuario_Load);
             ((System.ComponentModel.ISupportInitialize)(this.Datos)).EndInit();
             this.ResumeLayout(false);
         }

@@ -16,7 +16,7 @@ namespace Controles.Usuarios
             InitializeComponent();
         }
 
-        private void frmBasicoDatos_Load(object sender, EventArgs e)
+        private void frmGestionUsuario_Load(object sender, EventArgs e)
         {
             CargaDatos();
         }
