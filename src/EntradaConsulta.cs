@@ -770,7 +770,7 @@ namespace Controles
         /// </summary>
         private void entrada_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.KeyChar = Convert.ToChar(0);
                 e.Handled = true;
